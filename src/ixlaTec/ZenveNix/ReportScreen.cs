@@ -1,0 +1,514 @@
+	using System;
+	using System.Windows.Forms;
+
+	using ServiceStack.Text;
+
+
+	namespace ZenveNix
+	{
+		public partial class ReportScreen : UserControl
+		{
+			public ReportScreen()
+			{
+				InitializeComponent();
+				controller = GMP3_form.Controller.GMP3_Operations.Instance;
+			}
+			
+			void zDailyReporButton_Click(object sender, EventArgs e)
+			{
+				String reportResult = "";
+				if (controller.printZReportMethod(ref reportResult) != 0)
+				{
+					MessageBox.Show(reportResult);
+				}
+			}
+			
+			void zAllPluButton_Click(object sender, EventArgs e)
+			{
+				String reportResult = "";
+				int rVal = controller.printReportMethod(0x03, 1, 100,0,0, ref reportResult);
+				if (rVal != 0)
+				{
+					MessageBox.Show(reportResult);
+				}
+			}
+			
+			void zBtwPluButton_Click(object sender, EventArgs e)
+			{
+				try
+				{
+					String reportResult = "";
+					int rVal = controller.printReportMethod(0x03, Convert.ToInt32(firstPLUZ.Text), Convert.ToInt32(lastPLUZ.Text),0,0, ref reportResult);
+					if (rVal != 0)
+					{
+						MessageBox.Show(reportResult);
+					}
+				}
+				catch (Exception )
+				{
+					MessageBox.Show("Parametre girişi doğru değil.");
+				}
+			}
+			
+			void xDailyReportButton_Click(object sender, EventArgs e)
+			{
+				String reportResult = "";
+				int rVal = controller.printReportMethod(0x01,0,0,0,0, ref reportResult);
+				if (rVal == -1)
+				{
+					MessageBox.Show(reportResult);
+				}
+			}
+			
+			void XAllPLUButton_Click(object sender, EventArgs e)
+			{
+				String reportResult = "";
+				int rVal = controller.printReportMethod(0x02, 1,100,0,0, ref reportResult);
+				if (rVal == -1)
+				{
+					MessageBox.Show(reportResult);
+				}
+			}
+			
+			void XBtwPLUButton_Click(object sender, EventArgs e)
+			{
+				try
+				{
+					String reportResult = "";
+					int rVal = controller.printReportMethod(0x02, Convert.ToInt32(firstPLUX.Text), Convert.ToInt32(lastPLUX.Text),0,0, ref reportResult);
+					if (rVal == -1)
+					{
+						MessageBox.Show(reportResult);
+					}
+				}
+				catch (Exception )
+				{
+					MessageBox.Show("Parametre girişi doğru değil.");
+				}
+			}
+			
+			void button1_Click(object sender, EventArgs e)
+			{
+				String pluOut = "";
+				int pluNo = -1;
+				try
+				{
+					pluNo = Convert.ToInt32(firstPLUX.Text);
+				}
+				catch(Exception ex)
+				{
+					MessageBox.Show(ex.Message.ToString());
+					return;
+				}
+				int rVal = controller.getPluSaleRecord(pluNo, ref pluOut);
+				if (rVal == 0)
+				{
+					xReportTextField.Text = pluOut;
+				}
+			}
+
+			void fiscalReportShowButton_Click(object sender, EventArgs e)
+			{
+				String pluOut = "";
+				if(fiscalMemZ.Text.CompareTo("")==0)
+				{
+					MessageBox.Show("Z No girin.");
+				return;
+				}
+				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ.Text), ref pluOut);
+				if (rVal == 0)
+				{
+					FiscalView.Text = pluOut;
+				}
+			}
+			
+			void oldDailyDataShowButton_Click(object sender, EventArgs e)
+			{
+				String pluOut = "";
+if(fiscalMemZ2.Text.CompareTo("")==0)
+				{
+					MessageBox.Show("Z No girin.");
+				return;
+				}
+				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ2.Text), ref pluOut);
+				if (rVal == 0)
+				{
+					FiscalView.Text = pluOut;
+				}
+			}
+			
+			void dailyReportShow_Click(object sender, EventArgs e)
+			{
+				String output = "";
+				Object obj = null;
+				int rVal = controller.getCurrentDailyData(ref output, ref obj);
+				if (rVal == 0)
+				{
+					FiscalView.Text = output;
+				}
+			}
+			
+			void currentFiscalReportButton_Click(object sender, EventArgs e)
+			{
+				String output = "";
+				int rVal = controller.printFiscalMemoryReport(0x03, 0, 0, ref output);
+				if (rVal == -1)
+				{
+					MessageBox.Show(output);
+				}
+			}
+			
+			void oldFiscalReportButton_Click(object sender, EventArgs e)
+			{
+				String output = "";
+				int rVal = controller.printFiscalMemoryReport(0x04, 0, 0, ref output);
+				if (rVal == -1)
+				{
+					MessageBox.Show(output);
+				}
+			}
+			
+			void fiscalBtwDatesButton_Click(object sender, EventArgs e)
+			{
+				try
+				{
+					int firstDay = 0;
+					int firstMonth = 0;
+					int firstYear = 0;
+					int firstPrm = 0;
+					int lastPrm = 0;
+					firstDay = fiscalStartDate.Value.Day;
+					firstMonth = fiscalStartDate.Value.Month;
+					firstYear = fiscalStartDate.Value.Year;
+					firstYear = firstYear % 1000;
+					firstPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
+					firstDay = fiscalEndDate.Value.Day;
+					firstMonth = fiscalEndDate.Value.Month;
+					firstYear = fiscalEndDate.Value.Year;
+					firstYear = firstYear % 1000;
+					lastPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
+					string reportResult = "";
+					int rVal = controller.printFiscalMemoryReport(0x02, firstPrm, lastPrm, ref reportResult);
+					if (rVal == -1)
+					{
+						MessageBox.Show(reportResult);
+					}
+				}
+				catch (Exception )
+				{
+					MessageBox.Show("Tarih giriniz" );
+				}
+			}
+			
+			void btwZFiscalReportButton_Click(object sender, EventArgs e)
+			{
+				try
+				{
+					String reportResult = "";
+					int rVal = controller.printFiscalMemoryReport(0x01, Convert.ToInt32(firstZFiscal.Text), Convert.ToInt32(lastZFiscal.Text), ref reportResult);
+					if (rVal == -1)
+					{
+						MessageBox.Show(reportResult);
+					}
+				}
+				catch (Exception )
+				{
+					MessageBox.Show(" Parametre girişi doğru değil.\nÖrn ; İlk Z No = 1\nSon Z No = 3");
+				}
+			}
+			
+			void dateTimeEJPrintButton_Click(object sender, EventArgs e)
+			{
+				try
+				{
+					int firstDay = 0;
+					int firstMonth = 0;
+					int firstYear = 0;
+					int firstPrm = 0;
+					int lastPrm = 0;
+					firstDay = ejfirstdate.Value.Day;
+					firstMonth = ejfirstdate.Value.Month;
+					firstYear = ejfirstdate.Value.Year;
+					firstYear = firstYear % 1000;
+					firstPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
+					firstDay = ejlastdate.Value.Day;
+					firstMonth = ejlastdate.Value.Month;
+					firstYear = ejlastdate.Value.Year;
+					firstYear = firstYear % 1000;
+					lastPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
+					int receiptType = ReceiptTypeSelect.SelectedIndex + 1;
+					String reportResult = "";
+					int firstTime = ejfirsttime.Value.Hour * 100 + ejfirsttime.Value.Minute;
+					int lastTime = ejlasttime.Value.Hour * 100 + ejlasttime.Value.Minute;
+					int rVal = controller.printEJReport(0x03, receiptType, firstPrm, lastPrm, firstTime, lastTime, ref reportResult);
+					if (rVal == -1)
+					{
+						MessageBox.Show(reportResult);
+					}
+				}
+				catch (Exception )
+				{
+					MessageBox.Show("Parametre eksik.");
+				}
+			}
+			
+			void dateTimeEJShowButton_Click(object sender, EventArgs e)
+			{
+				try
+				{
+					int firstDay = 0;
+					int firstMonth = 0;
+					int firstYear = 0;
+					int firstPrm = 0;
+					int lastPrm = 0;
+					firstDay = ejfirstdate.Value.Day;
+					firstMonth = ejfirstdate.Value.Month;
+					firstYear = ejfirstdate.Value.Year;
+					firstYear = firstYear % 1000;
+					firstPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
+					firstDay = ejlastdate.Value.Day;
+					firstMonth = ejlastdate.Value.Month;
+					firstYear = ejlastdate.Value.Year;
+					firstYear = firstYear % 1000;
+					lastPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
+					int receiptType = ReceiptTypeSelect.SelectedIndex + 1;
+					int firstTime = ejfirsttime.Value.Hour * 100 + ejfirsttime.Value.Minute;
+					int lastTime = ejlasttime.Value.Hour * 100 + ejlasttime.Value.Minute;
+					int range1 = 0;
+					int range2 = 0;
+					int rVal = controller.getEjQuery(firstPrm, lastPrm, firstTime, lastTime, ref range1, ref range2);
+					if (rVal == 0)
+					{
+						EJView.Text = "";
+						for (int i = range1; i < range2; i++)
+						{
+							EJView.Text += controller.getEjline(i, receiptType);
+							EJView.Update();
+						}
+					}
+				}
+				catch
+				{
+					MessageBox.Show("İşlem başarısız.");
+				}
+			}
+			
+			void ZNoReceiptNoEJPrint_Click(object sender, EventArgs e)
+			{
+				try
+				{
+					int receiptType = receiptTypeBox.SelectedIndex + 1;
+					String reportResult = "";
+					int rVal = controller.printEJReport(0x02, receiptType, Convert.ToInt32(firstZEj.Text), Convert.ToInt32(lastZEJ.Text), Convert.ToInt32(firstReceiptNoEJ.Text), Convert.ToInt32(lastREceipNOEJ.Text), ref reportResult);
+					if (rVal == -1)
+					{
+						MessageBox.Show(reportResult);
+					}
+				}
+				catch (Exception )
+				{
+					MessageBox.Show("Parametre girişi doğru değil.");
+				}
+			}
+			
+			void ZNoReceiptNoEJShow_Click(object sender, EventArgs e)
+			{
+				try
+				{
+					int receiptType = receiptTypeBox.SelectedIndex + 1;
+					int range1 = 0;
+					int range2 = 0;
+					EJView.Text = "";
+					int rVal = controller.getEjQuery(Convert.ToInt32(firstZEj.Text), Convert.ToInt32(lastZEJ.Text), Convert.ToInt32(firstReceiptNoEJ.Text), Convert.ToInt32(lastREceipNOEJ.Text), ref range1, ref range2);
+					if (rVal == 0)
+					{
+						for (int i = range1; i < range2; i++)
+						{
+							EJView.Text += controller.getEjline(i, receiptType);
+							EJView.Update();
+						}
+					}
+				}
+				catch (Exception )
+				{
+					MessageBox.Show("Parametre girişi doğru değil.");
+				}
+			}
+			
+			void zReportPageButton_Click(object sender, EventArgs e)
+			{
+				XReportPanel.Visible = false;
+				ejReportPanel.Visible = false;
+				FiscalReportPanel.Visible = false;
+				ZReportPanel.Visible = true;
+				ZReportPanel.BringToFront();
+				ZReportPanel.Show();
+			}
+			
+			void xReportPageButton_Click(object sender, EventArgs e)
+			{
+				ejReportPanel.Visible = false;
+				FiscalReportPanel.Visible = false;
+				ZReportPanel.Visible = false;
+				XReportPanel.Visible = true;
+				XReportPanel.BringToFront();
+				XReportPanel.Show();
+			}
+			
+			void fiscalReportPageButton_Click(object sender, EventArgs e)
+			{
+				XReportPanel.Visible = false;
+				ejReportPanel.Visible = false;
+				ZReportPanel.Visible = false;
+				FiscalReportPanel.Visible = true;
+				FiscalReportPanel.BringToFront();
+				FiscalReportPanel.Show();
+			}
+			void ejReportsPageButton_Click(object sender, EventArgs e)
+			{
+				XReportPanel.Visible = false;
+				FiscalReportPanel.Visible = false;
+				ZReportPanel.Visible = false;
+				ejReportPanel.Visible = true;
+				ejReportPanel.BringToFront();
+				ejReportPanel.Show();
+			}
+			
+			void ejDetailsReportPrintButton_Click(object sender, EventArgs e)
+			{
+				String reportOutput = "";
+				int rVal = controller.printEJReport(0x01, 1, 0, 0, 0, 0, ref reportOutput);
+				if (rVal == -1)
+				{
+					MessageBox.Show(reportOutput);
+				}
+			}
+			
+			void ejDetailsReportShowButton_Click(object sender, EventArgs e)
+			{
+				try
+				{
+					string reportOutput = controller.getEjDetails();
+					if (reportOutput != null)
+					{
+						EJView.Text = reportOutput;
+						EJView.ScrollToCaret();
+						EJView.Update();
+					}
+				}
+				catch
+				{
+					MessageBox.Show("İşlem başarısız.");
+				}
+			}
+			
+			void fiscalReportShowButton_Click_1(object sender, EventArgs e)
+			{
+				String pluOut = "";
+				if(fiscalMemZ.Text.CompareTo("")==0)
+				{
+					MessageBox.Show("Z No girin.");
+				return;
+				}
+				int rVal = controller.getOldDailyResult(Convert.ToInt32(fiscalMemZ.Text), ref pluOut);
+				if (rVal == 0)
+				{
+					FiscalView.Text = pluOut;
+				}
+			}
+			
+			void oldDailyDataShowButton_Click_1(object sender, EventArgs e)
+			{
+				String pluOut = "";
+				if(fiscalMemZ2.Text.CompareTo("")==0)
+				{
+					MessageBox.Show("Z No girin.");
+				return;
+				}
+				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ2.Text), ref pluOut);
+				if (rVal == 0)
+				{
+					FiscalView.Text = pluOut;
+				}
+			}
+			
+			void dailyReportShow_Click_1(object sender, EventArgs e)
+			{
+				String output = "";
+				Object obj = null;
+				int rVal = controller.getCurrentDailyData(ref output, ref obj);
+				if (rVal == 0)
+				{
+					FiscalView.Text = output;
+				}
+			}
+			
+			void currentFiscalReportButton_Click_1(object sender, EventArgs e)
+			{
+				String output = "";
+				int rVal = controller.printFiscalMemoryReport(0x03, 0, 0, ref output);
+				if (rVal == -1)
+				{
+					MessageBox.Show(output);
+				}
+			}
+			
+			void oldFiscalReportButton_Click_1(object sender, EventArgs e)
+			{
+				String output = "";
+				int rVal = controller.printFiscalMemoryReport(0x04, 0, 0, ref output);
+				if (rVal == -1)
+				{
+					MessageBox.Show(output);
+				}
+			}
+			
+			void fiscalBtwDatesButton_Click_1(object sender, EventArgs e)
+			{
+				try
+				{
+					int firstDay = 0;
+					int firstMonth = 0;
+					int firstYear = 0;
+					int firstPrm = 0;
+					int lastPrm = 0;
+					firstDay = fiscalStartDate.Value.Day;
+					firstMonth = fiscalStartDate.Value.Month;
+					firstYear = fiscalStartDate.Value.Year;
+					firstYear = firstYear % 1000;
+					firstPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
+					firstDay = fiscalEndDate.Value.Day;
+					firstMonth = fiscalEndDate.Value.Month;
+					firstYear = fiscalEndDate.Value.Year;
+					firstYear = firstYear % 1000;
+					lastPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
+					string reportResult = "";
+					int rVal = controller.printFiscalMemoryReport(0x02, firstPrm, lastPrm, ref reportResult);
+					if (rVal == -1)
+					{
+						MessageBox.Show(reportResult);
+					}
+				}
+				catch (Exception )
+				{
+				}
+			}
+			
+			void btwZFiscalReportButton_Click_1(object sender, EventArgs e)
+				{
+					try
+					{
+						String reportResult = "";
+						int rVal = controller.printFiscalMemoryReport(0x01, Convert.ToInt32(firstZFiscal.Text), Convert.ToInt32(lastZFiscal.Text), ref reportResult);
+						if (rVal == -1)
+						{
+							MessageBox.Show(reportResult);
+						}
+					}
+					catch (Exception )
+					{
+						MessageBox.Show(" Parametre girişi doğru değil.\nÖrn ; İlk Z No = 1\nSon Z No = 3");
+					}
+				}
+		}
+	}
