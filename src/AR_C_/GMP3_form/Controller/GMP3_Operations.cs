@@ -2846,8 +2846,8 @@ namespace GMP3_form.Controller
                     res += "\nKısım Satış Adedi\t:\t" + Convert.ToString(x.section_quantity[i]);
                 }
 
-                res += "\nİndirim Toplamı\t:\t" + Convert.ToString(x.surcharge_total);
-                res += "\nArttırım Toplamı\t:\t" + Convert.ToString(x.discount_total);
+                res += "\nİndirim Toplamı\t:\t" + Convert.ToString(x.discount_total);
+                res += "\nArttırım Toplamı\t:\t" + Convert.ToString(x.surcharge_total);
                 res += "\nNakit Ödeme Toplamı\t:\t" + Convert.ToString(x.cash_total);
                 res += "\nKredi Ödeme Toplamı\t:\t" + Convert.ToString(x.credit_total);
                 res += "\nKredi Kartı Ödeme Toplamı\t:\t" + Convert.ToString(x.creditcard_total);
@@ -2939,8 +2939,8 @@ namespace GMP3_form.Controller
                     res += "\nKısım Satış Adedi\t:\t" + Convert.ToString(x.section_quantity[i]);
                 }
 
-                res += "\nİndirim Toplamı\t:\t" + Convert.ToString(x.surcharge_total);
-                res += "\nArttırım Toplamı\t:\t" + Convert.ToString(x.discount_total);
+                res += "\nİndirim Toplamı\t:\t" + Convert.ToString(x.discount_total);
+                res += "\nArttırım Toplamı\t:\t" + Convert.ToString(x.surcharge_total);
                 res += "\nNakit Ödeme Toplamı\t:\t" + Convert.ToString(x.cash_total);
                 res += "\nKredi Ödeme Toplamı\t:\t" + Convert.ToString(x.credit_total);
                 res += "\nKredi Kartı Ödeme Toplamı\t:\t" + Convert.ToString(x.creditcard_total);
