@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using Xunit;
 using ZenveNix.UI;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace ZenveNix.Tests
 {
     public class StartTests

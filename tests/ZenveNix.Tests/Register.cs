@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using GMP3_form;
+using GMP3_form.Controller;
+using ZenveNix.UI;
+
+namespace ZenveNix.Tests
+{
+    // The controller connected to the register stand-in as the program connects it, with a new register for each test.
+    static class Register
+    {
+        public const string Terminal = "AT0000000111";
+        const string TerminalJson = "{ \"terminals\": [ \"" + Terminal + "\" ] }";
+        static readonly string folder = Environment.GetEnvironmentVariable("AR_EXTERNAL_DIR");
+        static bool started;
+
+        public static GMP3_Operations Fresh()
+        {
+            GMP3_Operations controller = GMP3_Operations.Instance;
+            string[] devices = null;
+            Directory.CreateDirectory(folder);
+            if (!started)
+            {
+                controller.Start_Comm();
+                started = true;
+            }
+            controller.removeDevices(TerminalJson, ref devices);
+            foreach (string file in Directory.GetFiles(folder, Terminal + ".*"))
+            {
+                File.Delete(file);
+            }
+            controller.insertDevices(TerminalJson, ref devices);
+            controller.setterminalno(Terminal);
+            return controller;
+        }
+
+        public static string Paper
+        {
+            get
+            {
+                string path = Path.Combine(folder, Terminal + ".prn");
+                return File.Exists(path) ? File.ReadAllText(path) : "";
+            }
+        }
+
+        // A sale of one item through the controller, paid in cash with change; answers the receipt id.
+        public static int Sale(GMP3_Operations controller, string name, double price, int section = 1, int plu = 0, double quantity = 1)
+        {
+            string error = "";
+            int id = controller.beginSaleReceipt(ref error);
+            Check(controller.printReceiptItemMethod(new Item(name, plu, price, section, quantity), ref error), error);
+            Check(controller.paymentItem(1, 1000, 0, id, ref error), error);
+            return id;
+        }
+
+        public static void Check(int result, string error)
+        {
+            if (result != GMP3_Operations.d_OK)
+            {
+                throw new InvalidOperationException(result + " " + error);
+            }
+        }
+
+        public static ZenveNixUI MainWindow()
+        {
+            ZenveNixUI window = new ZenveNixUI();
+            window.Show();
+            Find<SaleScreen>(window, "saleScreen1").authenticateDevice = true;
+            return window;
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true)[0];
+        }
+
+        public static void Click(Control root, string name)
+        {
+            Find<Button>(root, name).PerformClick();
+        }
+    }
+}
