@@ -872,6 +872,7 @@ namespace GMP3_form.Controller
                         if (line == null) { break; }
 
                         string[] line_split = line.Split(' ');
+                        line_split = new string[] { line_split[0], String.Join(" ", line_split, 1, line_split.Length - 3), line_split[line_split.Length - 2], line_split[line_split.Length - 1] };
                         foreach(string a in line_split)
                         {
                             Console.WriteLine(a);
@@ -3234,7 +3235,7 @@ namespace GMP3_form.Controller
                 try
                 {
                     String path = commonAppData + "\\" + terminalNo + ".txt";
-                    receiptFile = File.Open(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                    receiptFile = File.Open(path, FileMode.Append, FileAccess.Write);
                     saveReceipt = new StreamWriter(receiptFile);
                 }
                 catch (Exception ex)
@@ -3280,7 +3281,7 @@ namespace GMP3_form.Controller
                     SALE_RECEIPT_STATUS_DATA saleStatusData = (SALE_RECEIPT_STATUS_DATA)receipt;
                     status = saleStatusData.receiptStatus;
                     item_count = saleStatusData.itemCount;
-                    total_loan = saleStatusData.totalLoan/100;
+                    total_loan = saleStatusData.totalLoan;
                     return d_OK;
                 }
                 catch
