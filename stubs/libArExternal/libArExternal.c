@@ -611,7 +611,7 @@ static int void_item(State *s, Out *o, const ItemIn *in)
 	text(name, in->descr, sizeof in->descr);
 	for (int i = r->item_count - 1; i >= 0; i--) {
 		Item *item = &r->items[i];
-		if (strcmp(item->name, name) || item->price != in->price || item->section != in->section) continue;
+		if (strcmp(item->name, name) || item->price != in->price || (in->section && item->section != in->section)) continue;
 		if (in->qty <= 0 || in->qty > item->qty) return refuse(o, "İptal miktarı hatalı.");
 		Item voided = *item;
 		voided.qty = in->qty;
