@@ -7,24 +7,32 @@ using ZenveNix.UI;
 
 namespace ZenveNix.Tests
 {
-    // The controller connected to the register stand-in as the program connects it, with a new register for each test.
+    // The controller connected to the register stand-in as the program connects it (BAĞLAN on the sale screen),
+    // with a new register and no receipt left open for each test.
     static class Register
     {
         public const string Terminal = "AT0000000111";
         const string TerminalJson = "{ \"terminals\": [ \"" + Terminal + "\" ] }";
         static readonly string folder = Environment.GetEnvironmentVariable("AR_EXTERNAL_DIR");
+        public static readonly string ReceiptFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Pridetra\\" + Terminal + ".txt";
         static bool started;
 
         public static GMP3_Operations Fresh()
         {
             GMP3_Operations controller = GMP3_Operations.Instance;
             string[] devices = null;
+            string error = "";
             Directory.CreateDirectory(folder);
             if (!started)
             {
-                controller.Start_Comm();
-                started = true;
+                using (ZenveNixUI window = MainWindow())
+                {
+                    started = true;
+                }
             }
+            controller.setterminalno(Terminal);
+            controller.printReceiptVoidMethod(ref error);
+            File.Delete(ReceiptFile);
             controller.removeDevices(TerminalJson, ref devices);
             foreach (string file in Directory.GetFiles(folder, Terminal + ".*"))
             {
@@ -62,12 +70,26 @@ namespace ZenveNix.Tests
             }
         }
 
+        // The main window, shown and connected to the terminal by BAĞLAN, once it has enabled its buttons.
         public static ZenveNixUI MainWindow()
         {
             ZenveNixUI window = new ZenveNixUI();
             window.Show();
-            Find<SaleScreen>(window, "saleScreen1").authenticateDevice = true;
+            Find<ComboBox>(window, "terminalBox").Text = Terminal;
+            Click(window, "connectButton");
+            Button settings = Find<Button>(window, "settingsScreenButton");
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (!settings.Enabled && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
             return window;
+        }
+
+        public static void Type(Control root, string name, string text)
+        {
+            Find<Control>(root, name).Text = text;
         }
 
         public static T Find<T>(Control root, string name) where T : Control

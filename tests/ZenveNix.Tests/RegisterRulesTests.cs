@@ -26,6 +26,20 @@ namespace ZenveNix.Tests
         }
 
         [Fact]
+        public void PaymentShortOfTheTotalKeepsTheReceiptInPaymentWithTheRestDue()
+        {
+            GMP3_Operations controller = Fresh();
+            string error = "";
+            int status = 0, count = 0, due = 0;
+            int id = controller.beginSaleReceipt(ref error);
+            Check(controller.printReceiptItemMethod(new Item("PEYNİR", 0, 12.5, 1), ref error), error);
+            Assert.Equal(-5, controller.paymentItem(1, 5, 0, id, ref error));
+            Check(controller.saleReceiptStatus(id, ref status, ref count, ref due, ref error), error);
+            Assert.Equal(new[] { 4, 1, 750 }, new[] { status, count, due });
+            Assert.Equal(id, controller.beginSaleReceipt(ref error));
+        }
+
+        [Fact]
         public void DaysCountersAddUpClosedAndVoidedReceiptsAndStartAgainAfterAZReport()
         {
             GMP3_Operations controller = Fresh();
