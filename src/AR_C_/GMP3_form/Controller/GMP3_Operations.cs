@@ -1327,7 +1327,7 @@ namespace GMP3_form.Controller
             {
                 if (keyword.Equals(""))
                 {
-                    return (T)Convert.ChangeType(0, typeof(T));
+                    return (T)Convert.ChangeType(typeof(T) == typeof(string) ? (object)"" : 0, typeof(T));
                 }
                 return JsonSerializer.DeserializeFromString<T>(keyword);
             }
@@ -1593,7 +1593,7 @@ namespace GMP3_form.Controller
                             {
                                 AR_EX_PROGRAM_CURRENCY_TABLE data = new AR_EX_PROGRAM_CURRENCY_TABLE();
                                 data.currencyId = parseString<Int32>(obj[0].Child("currencyId"));
-                                data.DESCR = Encoding.ASCII.GetBytes(parseString<String>(obj[0].Child("descr")));
+                                data.DESCR = Encoding.UTF8.GetBytes(parseString<String>(obj[0].Child("descr")));
                                 data.rate = parseString<Int32>(obj[0].Child("rate"));
                                 res = (Object)data;
                             }
@@ -1609,7 +1609,7 @@ namespace GMP3_form.Controller
                             {
                                 AR_EX_SETTINGS_CASHIER data = new AR_EX_SETTINGS_CASHIER();
                                 data.cashierId = parseString<Int32>(obj[0].Child("cashierId"));
-                                data.DESCR = Encoding.ASCII.GetBytes(parseString<String>(obj[0].Child("descr")));
+                                data.DESCR = Encoding.UTF8.GetBytes(parseString<String>(obj[0].Child("descr")));
                                 data.password = Encoding.ASCII.GetBytes(parseString<String>(obj[0].Child("password")));
                                 data.status = parseString<Int32>(obj[0].Child("isactive"));
                                 res = (Object)data;
