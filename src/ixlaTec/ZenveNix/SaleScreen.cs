@@ -31,7 +31,7 @@
 				}
 			}
 
-			static string fit(string text, int bytes)
+			internal static string fit(string text, int bytes)
 			{
 				while (Encoding.UTF8.GetByteCount(text) > bytes)
 				{
