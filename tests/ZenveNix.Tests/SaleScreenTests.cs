@@ -54,9 +54,9 @@ namespace ZenveNix.Tests
             Fresh();
             using (ZenveNixUI window = MainWindow())
             {
-                Sell(window, "EKMEK", "7.5", "2", 1);
+                Sell(window, "EKMEK", 7.5.ToString(), "2", 1);
                 ListView list = Find<ListView>(window, "receiptList");
-                Assert.Equal(new[] { "2", "EKMEK", "7.5", "15" }, new[] { list.Items[0].SubItems[0].Text, list.Items[0].SubItems[1].Text, list.Items[0].SubItems[2].Text, list.Items[0].SubItems[3].Text });
+                Assert.Equal(new[] { "2", "EKMEK", 7.5.ToString(), "15" }, new[] { list.Items[0].SubItems[0].Text, list.Items[0].SubItems[1].Text, list.Items[0].SubItems[2].Text, list.Items[0].SubItems[3].Text });
                 Assert.Equal("EKMEK\n2 x " + 7.5.ToString("0.00") + "\n", File.ReadAllText(Path.Combine(folder, Terminal + ".lcd")));
                 Pay(window, 0, "15");
                 Assert.Empty(list.Items);
@@ -96,11 +96,11 @@ namespace ZenveNix.Tests
             Fresh();
             using (ZenveNixUI window = MainWindow())
             {
-                Sell(window, "PEYNİR", "12.5");
+                Sell(window, "PEYNİR", 12.5.ToString());
                 Pay(window, 0, "5");
                 Assert.Equal("KALAN : " + Money(7.5), Find<Label>(window, "totalLabel").Text);
                 Assert.Single(Find<ListView>(window, "receiptList").Items);
-                Pay(window, 2, "7.5");
+                Pay(window, 2, 7.5.ToString());
                 Assert.Equal("Fiş kapandı.", Find<Label>(window, "totalLabel").Text);
             }
             Assert.Contains("NAKİT                   *5,00\nKREDİ KARTİ            *7,50\n", Paper);
@@ -126,8 +126,8 @@ namespace ZenveNix.Tests
             Fresh();
             using (ZenveNixUI window = MainWindow())
             {
-                Sell(window, "BEYAZ PEYNİR", "45.5");
-                Sell(window, "EKMEK", "7.5");
+                Sell(window, "BEYAZ PEYNİR", 45.5.ToString());
+                Sell(window, "EKMEK", 7.5.ToString());
             }
             // The program closes: its receipt file is closed with it.
             ((StreamWriter)typeof(GMP3_Operations).GetField("saveReceipt", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GMP3_Operations.Instance)).Close();
@@ -135,7 +135,7 @@ namespace ZenveNix.Tests
             {
                 ListView list = Find<ListView>(window, "receiptList");
                 Assert.Equal(2, list.Items.Count);
-                Assert.Equal(new[] { "1", "BEYAZ PEYNİR", "45.5", "45.5" }, new[] { list.Items[0].SubItems[0].Text, list.Items[0].SubItems[1].Text, list.Items[0].SubItems[2].Text, list.Items[0].SubItems[3].Text });
+                Assert.Equal(new[] { "1", "BEYAZ PEYNİR", 45.5.ToString(), 45.5.ToString() }, new[] { list.Items[0].SubItems[0].Text, list.Items[0].SubItems[1].Text, list.Items[0].SubItems[2].Text, list.Items[0].SubItems[3].Text });
                 Sell(window, "SU", "1");
                 Pay(window, 0, "54");
                 Assert.Equal("Fiş kapandı.", Find<Label>(window, "totalLabel").Text);
@@ -150,7 +150,7 @@ namespace ZenveNix.Tests
             using (ZenveNixUI window = MainWindow())
             {
                 RichTextBox details = Find<RichTextBox>(window, "detailsView");
-                Sell(window, "EKMEK", "7.5", "2");
+                Sell(window, "EKMEK", 7.5.ToString(), "2");
                 Click(window, "detailsButton");
                 Assert.Contains("Fiş No:1\n", details.Text);
                 Assert.Contains("2x  EKMEK", details.Text);
