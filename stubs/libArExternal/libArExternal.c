@@ -219,13 +219,13 @@ static void load(Terminal *t)
 
 typedef void (*ProgressCallback)(const char *from, const char *str);
 typedef void (*OnReadyCallback)(const char *from, int32_t signalType);
-static ProgressCallback progress_callback;
-static OnReadyCallback ready_callback;
 
+/* Registration answers at once, so the stand-in never calls back (the controller does not keep its progress
+   delegate alive after Start_Comm either). */
 void AR_External_SetCallBack(ProgressCallback f, OnReadyCallback readyf)
 {
-	progress_callback = f;
-	ready_callback = readyf;
+	(void)f;
+	(void)readyf;
 }
 
 void AR_External_OpenConnection(void) {}
@@ -392,6 +392,16 @@ static const char *tl(int kurus)
 	return b;
 }
 
+/* YYMMDD and HHMM as printed: DD.MM.20YY HH:MM */
+static const char *stamp(int yymmdd, int hhmm)
+{
+	static char buffers[4][40];
+	static int next;
+	char *b = buffers[next++ % 4];
+	snprintf(b, 40, "%02d.%02d.20%02d %02d:%02d", yymmdd % 100, yymmdd / 100 % 100, yymmdd / 10000, hhmm / 100, hhmm % 100);
+	return b;
+}
+
 static void clock_now(const State *s, int *yymmdd, int *hhmm)
 {
 	time_t now = time(NULL) + s->clock_offset;
@@ -436,6 +446,14 @@ static Plu *find_plu(State *s, int id)
 	for (int i = 0; i < MAX_PLUS; i++)
 		if (s->plus[i].set && s->plus[i].id == id) return &s->plus[i];
 	return NULL;
+}
+
+/* The index of a PLU's sale record, or plu_sale_count when it has none yet. */
+static int plu_sale_index(const State *s, int plu)
+{
+	int k = 0;
+	while (k < s->plu_sale_count && s->plu_sales[k].plu != plu) k++;
+	return k;
 }
 
 static int is_open(const State *s) { return s->receipt.status == OPEN || s->receipt.status == IN_PAYMENT; }
@@ -525,8 +543,7 @@ static void finish_receipt(Terminal *t, int status)
 			if (item->discount) { d->discount_qty++; d->discount_total += item->discount; }
 			if (item->surcharge) { d->surcharge_qty++; d->surcharge_total += item->surcharge; }
 			if (item->plu) {
-				int k = 0;
-				while (k < s->plu_sale_count && s->plu_sales[k].plu != item->plu) k++;
+				int k = plu_sale_index(s, item->plu);
 				if (k == MAX_PLUS) continue;
 				if (k == s->plu_sale_count) s->plu_sales[s->plu_sale_count++] = (PluSale){ item->plu, 0, 0 };
 				s->plu_sales[k].qty += item->qty / 10;
@@ -544,8 +561,7 @@ static void finish_receipt(Terminal *t, int status)
 	print_logo(t, date, time_);
 	for (int i = 0; i < 12; i++)
 		if (s->headers[i].set) print(t, EJ_SALE, z, no, date, time_, "%s", s->headers[i].name);
-	print(t, EJ_SALE, z, no, date, time_, "%02d.%02d.20%02d %02d:%02d  FİŞ NO:%04d", date % 100, date / 100 % 100,
-	      date / 10000, time_ / 100, time_ % 100, no);
+	print(t, EJ_SALE, z, no, date, time_, "%s  FİŞ NO:%04d", stamp(date, time_), no);
 	for (int i = 0; i < r->line_count; i++) print(t, EJ_SALE, z, no, date, time_, "%s", r->lines[i]);
 	if (status == VOIDED) print(t, EJ_SALE, z, no, date, time_, "*** FİŞ İPTAL EDİLDİ ***");
 	print(t, EJ_SALE, z, no, date, time_, "TOPKDV *%s", tl(vat));
@@ -669,8 +685,7 @@ static void print_day(Terminal *t, const Day *d, const char *title, int kind)
 {
 	int z = d->z_no, no = d->receipt_no + 1, date = d->date, time_ = d->time;
 	print(t, kind, z, no, date, time_, "%s", title);
-	print(t, kind, z, no, date, time_, "%02d.%02d.20%02d %02d:%02d  Z NO:%04d", date % 100, date / 100 % 100,
-	      date / 10000, time_ / 100, time_ % 100, z);
+	print(t, kind, z, no, date, time_, "%s  Z NO:%04d", stamp(date, time_), z);
 	print(t, kind, z, no, date, time_, "FİŞ SAYISI %d  İPTAL FİŞ %d", d->sale_num, d->void_num);
 	for (int i = 0; i < 12; i++)
 		if (d->section_qty[i]) print(t, kind, z, no, date, time_, "%-16s %3d *%s", d->section_name[i], d->section_qty[i], tl(d->section_amount[i]));
@@ -773,26 +788,26 @@ static void ej_range(const Terminal *t, int p1, int p2, int p3, int p4, int *beg
 
 static int ej_mode_fits(int kind, int mode) { return (mode != EJ_Z && mode != EJ_SALE) || kind == mode; }
 
-typedef struct { const EjLine *first_z, *last_z, *first_sale, *last_sale; } EjDetails;
-
-static EjDetails ej_details(const Terminal *t)
+/* The journal's first Z, last Z, first sale and last sale lines (NULL where there is none). */
+static void ej_details(const Terminal *t, const EjLine *lines[4])
 {
-	EjDetails e = { 0 };
+	lines[0] = lines[1] = lines[2] = lines[3] = NULL;
 	for (int i = 0; i < t->ej_count; i++) {
 		const EjLine *l = &t->ej[i];
-		if (l->kind == EJ_Z) { if (!e.first_z) e.first_z = l; e.last_z = l; }
-		if (l->kind == EJ_SALE) { if (!e.first_sale) e.first_sale = l; e.last_sale = l; }
+		int first = l->kind == EJ_Z ? 0 : l->kind == EJ_SALE ? 2 : -1;
+		if (first < 0) continue;
+		if (!lines[first]) lines[first] = l;
+		lines[first + 1] = l;
 	}
-	return e;
 }
 
 static int ej_report(Terminal *t, Out *o, const EjReportIn *in)
 {
 	int begin, end_;
 	if (in->type == 1) {
-		EjDetails e = ej_details(t);
-		const EjLine *lines[] = { e.first_z, e.last_z, e.first_sale, e.last_sale };
+		const EjLine *lines[4];
 		static const char *names[] = { "İLK Z", "SON Z", "İLK SATIŞ", "SON SATIŞ" };
+		ej_details(t, lines);
 		print(t, 0, 0, 0, 0, 0, "EKÜ DETAY RAPORU");
 		for (int i = 0; i < 4; i++)
 			if (lines[i]) print(t, 0, 0, 0, 0, 0, "%-10s Z NO:%04d FİŞ NO:%04d %06d %04d", names[i], lines[i]->z, lines[i]->no, swap_date(lines[i]->date), lines[i]->time);
@@ -831,18 +846,17 @@ static int fiscal_data(Terminal *t, Out *o, const ParamsIn *in)
 	}
 	case O_PLU_SALE_RECORD: {
 		if (!find_plu(s, in->p1)) return refuse(o, "PLU tanımlı değil.");
-		int k = 0;
-		while (k < s->plu_sale_count && s->plu_sales[k].plu != in->p1) k++;
+		int k = plu_sale_index(s, in->p1);
 		ok(o); kv(o, "index", k + 1); kv(o, "pluNo", in->p1);
 		kv(o, "qty", k < s->plu_sale_count ? s->plu_sales[k].qty : 0);
 		kv(o, "amount", k < s->plu_sale_count ? s->plu_sales[k].amount : 0); end(o);
 		return 0;
 	}
 	case O_EJ_DETAILS: {
-		EjDetails e = ej_details(t);
-		const EjLine *lines[] = { e.first_z, e.last_z, e.first_sale, e.last_sale };
+		const EjLine *lines[4];
 		static const char *names[] = { "firstZ", "lastZ", "firstSale", "lastSale" };
 		char key[32];
+		ej_details(t, lines);
 		ok(o); kv(o, "index", 0);
 		for (int i = 0; i < 4; i++) {
 			snprintf(key, sizeof key, "%s z no", names[i]); kv(o, key, lines[i] ? lines[i]->z : 0);
@@ -917,7 +931,7 @@ static int info_receipt(Terminal *t, Out *o, const InfoReceiptIn *in)
 	if (totals[in->type - 1]) *totals[in->type - 1] += in->p3;
 	int z = s->day.z_no, no = s->day.receipt_no;
 	print(t, EJ_INFO, z, no, date, time_, "BİLGİ FİŞİ - %s", titles[in->type - 1]);
-	print(t, EJ_INFO, z, no, date, time_, "%02d.%02d.20%02d %02d:%02d", date % 100, date / 100 % 100, date / 10000, time_ / 100, time_ % 100);
+	print(t, EJ_INFO, z, no, date, time_, "%s", stamp(date, time_));
 	const char *params[] = { text(p1, in->p1, 16), text(p2, in->p2, 16), text(p4, in->p4, 16) };
 	for (int i = 0; i < 3; i++)
 		if (params[i][0]) print(t, EJ_INFO, z, no, date, time_, "%s", params[i]);
