@@ -40,6 +40,22 @@
 				return text;
 			}
 
+			// TL or percent typed by the user, in hundredths: kuruş, or a rate x100.
+			internal static int hundredths(string text)
+			{
+				return (int)Math.Round(Convert.ToDouble(text) * 100);
+			}
+
+			// Shows the device's errorcode when a call fails.
+			internal static bool succeeded(int rVal, string error)
+			{
+				if (rVal != 0)
+				{
+					MessageBox.Show(error);
+				}
+				return rVal == 0;
+			}
+
 			void connectButton_Click(object sender, EventArgs e)
 			{
 				string serial = terminalBox.Text.Trim();
@@ -137,9 +153,8 @@
 					string pluName = "";
 					string barcode = "";
 					double pluPrice = 0;
-					if (controller.getPluTable(plu, ref pluName, ref pluPrice, ref section, ref barcode, ref error) != 0)
+					if (!succeeded(controller.getPluTable(plu, ref pluName, ref pluPrice, ref section, ref barcode, ref error), error))
 					{
-						MessageBox.Show(error);
 						return;
 					}
 					name = name.CompareTo("") == 0 ? pluName.Trim() : name;
@@ -155,9 +170,8 @@
 					}
 					receiptId = id;
 				}
-				if (controller.printReceiptItemMethod(new Item(name, plu, price, section, quantity), ref error) != 0)
+				if (!succeeded(controller.printReceiptItemMethod(new Item(name, plu, price, section, quantity), ref error), error))
 				{
-					MessageBox.Show(error);
 					return;
 				}
 				ListViewItem line = new ListViewItem(new string[] { quantity.ToString(), name, price.ToString(), (price * quantity).ToString() });
@@ -189,9 +203,8 @@
 			void subtotalButton_Click(object sender, EventArgs e)
 			{
 				string error = "";
-				if (controller.receiptSubtotalMethod(ref error) != 0)
+				if (!succeeded(controller.receiptSubtotalMethod(ref error), error))
 				{
-					MessageBox.Show(error);
 					return;
 				}
 				showTotal("TOPLAM");
@@ -200,22 +213,20 @@
 			void adjust(int type)
 			{
 				string error = "";
-				double value = 0;
+				int value = 0;
 				try
 				{
-					value = Convert.ToDouble(adjustmentBox.Text);
+					value = hundredths(adjustmentBox.Text);
 				}
 				catch (Exception)
 				{
 					MessageBox.Show("Tutar veya oran girin.");
 					return;
 				}
-				if (controller.printReceiptAdjustmentMethod(ref error, "", (int)Math.Round(value * 100), percentBox.Checked ? 1 : 0, type) != 0)
+				if (succeeded(controller.printReceiptAdjustmentMethod(ref error, "", value, percentBox.Checked ? 1 : 0, type), error))
 				{
-					MessageBox.Show(error);
-					return;
+					showTotal("TOPLAM");
 				}
-				showTotal("TOPLAM");
 			}
 
 			void discountButton_Click(object sender, EventArgs e)
@@ -238,10 +249,9 @@
 				ListViewItem line = receiptList.SelectedItems[0];
 				string error = "";
 				int quantity = (int)Math.Round(Convert.ToDouble(line.SubItems[0].Text) * 10000);
-				int price = (int)Math.Round(Convert.ToDouble(line.SubItems[2].Text) * 100);
-				if (controller.printVoidItemMethod(fit(line.SubItems[1].Text, 24), quantity, price, line.Tag == null ? 0 : (int)line.Tag, ref error) != 0)
+				int price = hundredths(line.SubItems[2].Text);
+				if (!succeeded(controller.printVoidItemMethod(fit(line.SubItems[1].Text, 24), quantity, price, line.Tag == null ? 0 : (int)line.Tag, ref error), error))
 				{
-					MessageBox.Show(error);
 					return;
 				}
 				receiptList.Items.Remove(line);
@@ -280,9 +290,8 @@
 			void voidReceiptButton_Click(object sender, EventArgs e)
 			{
 				string error = "";
-				if (controller.printReceiptVoidMethod(ref error) != 0)
+				if (!succeeded(controller.printReceiptVoidMethod(ref error), error))
 				{
-					MessageBox.Show(error);
 					return;
 				}
 				receiptEnded("Fiş iptal edildi.");
@@ -313,9 +322,8 @@
 					MessageBox.Show("Kasiyer no girin.");
 					return;
 				}
-				if (controller.loginCashier(cashier, cashierPasswordBox.Text, ref error) != 0)
+				if (!succeeded(controller.loginCashier(cashier, cashierPasswordBox.Text, ref error), error))
 				{
-					MessageBox.Show(error);
 					return;
 				}
 				controller.getActiveCashier(ref active);
@@ -325,57 +333,45 @@
 			void infoLineButton_Click(object sender, EventArgs e)
 			{
 				string error = "";
-				if (controller.printInfoLines(fit(infoLineBox.Text, 128), 0, 0, ref error) != 0)
-				{
-					MessageBox.Show(error);
-				}
+				succeeded(controller.printInfoLines(fit(infoLineBox.Text, 128), 0, 0, ref error), error);
 			}
 
 			void barcodeButton_Click(object sender, EventArgs e)
 			{
 				string error = "";
-				if (controller.printBarcode(1, fit(barcodeBox.Text, 16), ref error) != 0)
-				{
-					MessageBox.Show(error);
-				}
+				succeeded(controller.printBarcode(1, fit(barcodeBox.Text, 16), ref error), error);
 			}
 
 			void pharmacyButton_Click(object sender, EventArgs e)
 			{
 				string error = "";
-				double amount = 0;
+				int amount = 0;
 				try
 				{
-					amount = Convert.ToDouble(pharmacyAmountBox.Text);
+					amount = hundredths(pharmacyAmountBox.Text);
 				}
 				catch (Exception)
 				{
 					MessageBox.Show("Tutar girin.");
 					return;
 				}
-				if (controller.printPharmacyItem(fit(tcknBox.Text, 11), (int)Math.Round(amount * 100), ref error) != 0)
-				{
-					MessageBox.Show(error);
-				}
+				succeeded(controller.printPharmacyItem(fit(tcknBox.Text, 11), amount, ref error), error);
 			}
 
 			void infoReceiptButton_Click(object sender, EventArgs e)
 			{
 				string error = "";
-				double amount = 0;
+				int amount = 0;
 				try
 				{
-					amount = Convert.ToDouble(infoReceiptAmountBox.Text);
+					amount = hundredths(infoReceiptAmountBox.Text);
 				}
 				catch (Exception)
 				{
 					MessageBox.Show("Tutar girin.");
 					return;
 				}
-				if (controller.printInfoReceiptMethod(infoReceiptTypeBox.SelectedIndex + 1, fit(infoReceiptTextBox.Text, 16), "", (int)Math.Round(amount * 100), "", 0, ref error) != 0)
-				{
-					MessageBox.Show(error);
-				}
+				succeeded(controller.printInfoReceiptMethod(infoReceiptTypeBox.SelectedIndex + 1, fit(infoReceiptTextBox.Text, 16), "", amount, "", 0, ref error), error);
 			}
 
 			void drawerButton_Click(object sender, EventArgs e)

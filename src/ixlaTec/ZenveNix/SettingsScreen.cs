@@ -15,20 +15,6 @@
 				showDevices();
 			}
 
-			static int hundredths(string text)
-			{
-				return (int)Math.Round(Convert.ToDouble(text) * 100);
-			}
-
-			static bool succeeded(int rVal, string error)
-			{
-				if (rVal != 0)
-				{
-					MessageBox.Show(error);
-				}
-				return rVal == 0;
-			}
-
 			void showDevices()
 			{
 				int count = 0;
@@ -99,7 +85,7 @@
 				string error = "";
 				int[] vats = Enumerable.Repeat(-1, 8).ToArray();
 				vatList.Items.Clear();
-				if (succeeded(controller.getVatsTable(vats, ref error), error))
+				if (SaleScreen.succeeded(controller.getVatsTable(vats, ref error), error))
 				{
 					foreach (int vat in vats.Where(rate => rate >= 0))
 					{
@@ -113,7 +99,7 @@
 				string error = "";
 				try
 				{
-					if (succeeded(controller.programVATTableMethod(Convert.ToInt32(vatNoBox.Text), Convert.ToInt32(vatRateBox.Text), ref error), error))
+					if (SaleScreen.succeeded(controller.programVATTableMethod(Convert.ToInt32(vatNoBox.Text), Convert.ToInt32(vatRateBox.Text), ref error), error))
 					{
 						showVats();
 					}
@@ -130,7 +116,7 @@
 				double rate = 0;
 				try
 				{
-					if (succeeded(controller.getVatTable(Convert.ToInt32(vatNoBox.Text), ref rate, ref error), error))
+					if (SaleScreen.succeeded(controller.getVatTable(Convert.ToInt32(vatNoBox.Text), ref rate, ref error), error))
 					{
 						vatRateBox.Text = rate.ToString();
 						showVats();
@@ -147,7 +133,7 @@
 				string error = "";
 				try
 				{
-					succeeded(controller.programSection(Convert.ToInt32(sectionNoBox.Text), hundredths(sectionPriceBox.Text), SaleScreen.fit(sectionNameBox.Text, 16), Convert.ToInt32(sectionVatBox.Text), hundredths(sectionLimitBox.Text), ref error), error);
+					SaleScreen.succeeded(controller.programSection(Convert.ToInt32(sectionNoBox.Text), SaleScreen.hundredths(sectionPriceBox.Text), SaleScreen.fit(sectionNameBox.Text, 16), Convert.ToInt32(sectionVatBox.Text), SaleScreen.hundredths(sectionLimitBox.Text), ref error), error);
 				}
 				catch (Exception)
 				{
@@ -164,7 +150,7 @@
 				int limit = 0;
 				try
 				{
-					if (succeeded(controller.getSectionTable(Convert.ToInt32(sectionNoBox.Text), ref name, ref price, ref vat, ref limit, ref error), error))
+					if (SaleScreen.succeeded(controller.getSectionTable(Convert.ToInt32(sectionNoBox.Text), ref name, ref price, ref vat, ref limit, ref error), error))
 					{
 						sectionNameBox.Text = name;
 						sectionPriceBox.Text = price.ToString();
@@ -184,7 +170,7 @@
 				try
 				{
 					GMP3_form.Item plu = new GMP3_form.Item(SaleScreen.fit(pluNameBox.Text, 16), Convert.ToInt32(pluNoBox.Text), Convert.ToDouble(pluPriceBox.Text), Convert.ToInt32(pluSectionBox.Text), 1, SaleScreen.fit(pluBarcodeBox.Text, 16));
-					succeeded(controller.programPLUTable(plu, ref error), error);
+					SaleScreen.succeeded(controller.programPLUTable(plu, ref error), error);
 				}
 				catch (Exception)
 				{
@@ -201,7 +187,7 @@
 				int section = 0;
 				try
 				{
-					if (succeeded(controller.getPluTable(Convert.ToInt32(pluNoBox.Text), ref name, ref price, ref section, ref barcode, ref error), error))
+					if (SaleScreen.succeeded(controller.getPluTable(Convert.ToInt32(pluNoBox.Text), ref name, ref price, ref section, ref barcode, ref error), error))
 					{
 						pluNameBox.Text = name;
 						pluPriceBox.Text = price.ToString();
@@ -220,7 +206,7 @@
 				string error = "";
 				try
 				{
-					succeeded(controller.programHeaderMethod(Convert.ToInt32(headerNoBox.Text), SaleScreen.fit(headerTextBox.Text, 32), Convert.ToInt32(headerStyleBox.Text), ref error), error);
+					SaleScreen.succeeded(controller.programHeaderMethod(Convert.ToInt32(headerNoBox.Text), SaleScreen.fit(headerTextBox.Text, 32), Convert.ToInt32(headerStyleBox.Text), ref error), error);
 				}
 				catch (Exception)
 				{
@@ -235,7 +221,7 @@
 				int style = 0;
 				try
 				{
-					if (succeeded(controller.getHeaderTable(Convert.ToInt32(headerNoBox.Text), ref header, ref style, ref error), error))
+					if (SaleScreen.succeeded(controller.getHeaderTable(Convert.ToInt32(headerNoBox.Text), ref header, ref style, ref error), error))
 					{
 						headerTextBox.Text = header;
 						headerStyleBox.Text = style.ToString();
@@ -252,7 +238,7 @@
 				string error = "";
 				try
 				{
-					succeeded(controller.programAdjustmentMethod(Convert.ToInt32(adjustmentTypeBox.Text), SaleScreen.fit(adjustmentNameBox.Text, 16), hundredths(adjustmentRateBox.Text), ref error), error);
+					SaleScreen.succeeded(controller.programAdjustmentMethod(Convert.ToInt32(adjustmentTypeBox.Text), SaleScreen.fit(adjustmentNameBox.Text, 16), SaleScreen.hundredths(adjustmentRateBox.Text), ref error), error);
 				}
 				catch (Exception)
 				{
@@ -266,7 +252,7 @@
 				double rate = 0;
 				try
 				{
-					if (succeeded(controller.getAdjustmentTable(Convert.ToInt32(adjustmentTypeBox.Text), ref rate, ref error), error))
+					if (SaleScreen.succeeded(controller.getAdjustmentTable(Convert.ToInt32(adjustmentTypeBox.Text), ref rate, ref error), error))
 					{
 						adjustmentRateBox.Text = rate.ToString();
 					}
@@ -282,7 +268,7 @@
 				string error = "";
 				try
 				{
-					succeeded(controller.programCurrencyMethod(Convert.ToInt32(currencyNoBox.Text), SaleScreen.fit(currencyNameBox.Text, 16), (int)Math.Round(Convert.ToDouble(currencyRateBox.Text) * 10000), ref error), error);
+					SaleScreen.succeeded(controller.programCurrencyMethod(Convert.ToInt32(currencyNoBox.Text), SaleScreen.fit(currencyNameBox.Text, 16), (int)Math.Round(Convert.ToDouble(currencyRateBox.Text) * 10000), ref error), error);
 				}
 				catch (Exception)
 				{
@@ -297,7 +283,7 @@
 				double rate = 0;
 				try
 				{
-					if (succeeded(controller.getCurrencyTable(Convert.ToInt32(currencyNoBox.Text), ref name, ref rate, ref error), error))
+					if (SaleScreen.succeeded(controller.getCurrencyTable(Convert.ToInt32(currencyNoBox.Text), ref name, ref rate, ref error), error))
 					{
 						currencyNameBox.Text = name;
 						currencyRateBox.Text = rate.ToString();
@@ -314,7 +300,7 @@
 				string error = "";
 				try
 				{
-					succeeded(controller.programReceiptLimitMethod(Convert.ToDouble(limitBox.Text), ref error), error);
+					SaleScreen.succeeded(controller.programReceiptLimitMethod(Convert.ToDouble(limitBox.Text), ref error), error);
 				}
 				catch (Exception)
 				{
@@ -326,7 +312,7 @@
 			{
 				string error = "";
 				int limit = 0;
-				if (succeeded(controller.getReceiptLimit(ref limit, ref error), error))
+				if (SaleScreen.succeeded(controller.getReceiptLimit(ref limit, ref error), error))
 				{
 					limitBox.Text = limit.ToString();
 				}
@@ -337,7 +323,7 @@
 				string error = "";
 				try
 				{
-					succeeded(controller.cashierSettingsMethod(Convert.ToInt32(cashierNoBox.Text), SaleScreen.fit(cashierNameBox.Text, 16), SaleScreen.fit(cashierPasswordBox.Text, 4), cashierActiveBox.Checked ? 1 : 0, ref error), error);
+					SaleScreen.succeeded(controller.cashierSettingsMethod(Convert.ToInt32(cashierNoBox.Text), SaleScreen.fit(cashierNameBox.Text, 16), SaleScreen.fit(cashierPasswordBox.Text, 4), cashierActiveBox.Checked ? 1 : 0, ref error), error);
 				}
 				catch (Exception)
 				{
@@ -353,7 +339,7 @@
 				int status = 0;
 				try
 				{
-					if (succeeded(controller.getSettingsCashier(Convert.ToInt32(cashierNoBox.Text), ref name, ref password, ref status, ref error), error))
+					if (SaleScreen.succeeded(controller.getSettingsCashier(Convert.ToInt32(cashierNoBox.Text), ref name, ref password, ref status, ref error), error))
 					{
 						cashierNameBox.Text = name;
 						cashierPasswordBox.Text = password;
@@ -371,7 +357,7 @@
 				string error = "";
 				DateTime date = datePicker.Value;
 				DateTime time = timePicker.Value;
-				if (succeeded(controller.settingsDateTimeMethod(date.Day * 10000 + date.Month * 100 + date.Year % 100, time.Hour * 100 + time.Minute, ref error), error))
+				if (SaleScreen.succeeded(controller.settingsDateTimeMethod(date.Day * 10000 + date.Month * 100 + date.Year % 100, time.Hour * 100 + time.Minute, ref error), error))
 				{
 					loginLabel.Text = "Tarih ve saat programlandı.";
 				}
@@ -382,7 +368,7 @@
 				string error = "";
 				try
 				{
-					if (succeeded(controller.settingsAdminPassword(Convert.ToInt32(oldPasswordBox.Text), Convert.ToInt32(newPasswordBox.Text), ref error), error))
+					if (SaleScreen.succeeded(controller.settingsAdminPassword(Convert.ToInt32(oldPasswordBox.Text), Convert.ToInt32(newPasswordBox.Text), ref error), error))
 					{
 						loginLabel.Text = "Şifre değiştirildi.";
 					}
@@ -398,7 +384,7 @@
 				string error = "";
 				try
 				{
-					if (succeeded(controller.loginAdmin(Convert.ToInt32(adminPasswordBox.Text), ref error), error))
+					if (SaleScreen.succeeded(controller.loginAdmin(Convert.ToInt32(adminPasswordBox.Text), ref error), error))
 					{
 						loginLabel.Text = "Yönetici girişi yapıldı.";
 					}
@@ -414,7 +400,7 @@
 				string error = "";
 				try
 				{
-					if (succeeded(controller.loginService(Convert.ToInt32(technicianBox.Text), SaleScreen.fit(servicePasswordBox.Text, 6), ref error), error))
+					if (SaleScreen.succeeded(controller.loginService(Convert.ToInt32(technicianBox.Text), SaleScreen.fit(servicePasswordBox.Text, 6), ref error), error))
 					{
 						loginLabel.Text = "Servis girişi yapıldı.";
 					}
