@@ -39,7 +39,6 @@ namespace ZenveNix.Tests
                 File.Delete(file);
             }
             controller.insertDevices(TerminalJson, ref devices);
-            controller.setterminalno(Terminal);
             return controller;
         }
 

@@ -9,11 +9,10 @@ namespace ZenveNix.Tests
 {
     public class ReportScreenTests
     {
-        static string Programmed(GMP3_Operations controller)
+        static void Programmed(GMP3_Operations controller)
         {
             string error = "";
             Check(controller.programPLUTable(new Item("ELMA", 5, 2.5, 1), ref error), error);
-            return error;
         }
 
         [Fact]
