@@ -14,7 +14,7 @@ namespace ZenveNix.Tests
         public const string Terminal = "AT0000000111";
         const string TerminalJson = "{ \"terminals\": [ \"" + Terminal + "\" ] }";
         static readonly string folder = Environment.GetEnvironmentVariable("AR_EXTERNAL_DIR");
-        public static readonly string ReceiptFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Pridetra\\" + Terminal + ".txt";
+        public static readonly string ReceiptFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Pridetra", Terminal + ".txt");
         static bool started;
 
         public static GMP3_Operations Fresh()

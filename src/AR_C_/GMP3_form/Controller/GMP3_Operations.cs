@@ -193,7 +193,7 @@ namespace GMP3_form.Controller
             }
         }
 
-        private string commonAppData = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Pridetra";
+        private string commonAppData = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Pridetra");
         private string terminalNo = "";
         private volatile int waitForReady = 1;
         private string devicesString = "{  \"terminals\": [ \"AT0000000111\" ";
@@ -779,8 +779,8 @@ namespace GMP3_form.Controller
 
         public GMP3_Operations()
         {
-            filename = commonAppData + @"\deviceList1.txt";
-            portsfilname = commonAppData + @"\portList1.txt";
+            filename = Path.Combine(commonAppData, "deviceList1.txt");
+            portsfilname = Path.Combine(commonAppData, "portList1.txt");
             System.IO.Directory.CreateDirectory(commonAppData);
             file = File.Open(filename, FileMode.OpenOrCreate, FileAccess.ReadWrite);
             portfile = File.Open(portsfilname, FileMode.OpenOrCreate, FileAccess.ReadWrite);
@@ -854,7 +854,7 @@ namespace GMP3_form.Controller
 
         public int readReceiptItems(ListView receiptItems,string terNo)
         {
-            string path = commonAppData+"\\"+terNo + ".txt";
+            string path = Path.Combine(commonAppData, terNo + ".txt");
             receiptFile = File.Open(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
             readReceipt = new StreamReader(receiptFile);
             if (readReceipt == null)
@@ -1312,7 +1312,7 @@ namespace GMP3_form.Controller
 
                 }
 
-                String path = commonAppData + "\\" + terminalNo + ".txt";
+                String path = Path.Combine(commonAppData, terminalNo + ".txt");
                 File.WriteAllText(path, String.Empty);
 
 
@@ -1927,7 +1927,7 @@ namespace GMP3_form.Controller
 
             }
 
-            String path = commonAppData + "\\" + terminalNo + ".txt";
+            String path = Path.Combine(commonAppData, terminalNo + ".txt");
             File.WriteAllText(path, String.Empty);
             
             return x;
@@ -3234,7 +3234,7 @@ namespace GMP3_form.Controller
                 res = beginSaleData.receiptid;
                 try
                 {
-                    String path = commonAppData + "\\" + terminalNo + ".txt";
+                    String path = Path.Combine(commonAppData, terminalNo + ".txt");
                     receiptFile = File.Open(path, FileMode.Append, FileAccess.Write);
                     saveReceipt = new StreamWriter(receiptFile);
                 }
