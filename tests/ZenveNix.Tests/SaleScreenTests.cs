@@ -146,13 +146,16 @@ namespace ZenveNix.Tests
         [Fact]
         public void DetailsShowTheOpenReceiptAndTheLastOne()
         {
-            Fresh();
+            string error = "";
+            DateTime today = DateTime.Today;
+            Check(Fresh().settingsDateTimeMethod(today.Day * 10000 + today.Month * 100 + today.Year % 100, 930, ref error), error);
             using (ZenveNixUI window = MainWindow())
             {
                 RichTextBox details = Find<RichTextBox>(window, "detailsView");
                 Sell(window, "EKMEK", 7.5.ToString(), "2");
                 Click(window, "detailsButton");
                 Assert.Contains("Fiş No:1\n", details.Text);
+                Assert.Contains("Saat : 09:30\n", details.Text);
                 Assert.Contains("2x  EKMEK", details.Text);
                 Assert.Contains("TOPLAM\t\t*15\n", details.Text);
                 Pay(window, 2, "15");

@@ -3347,7 +3347,7 @@ namespace GMP3_form.Controller
                 response += "Tarih : " + d + "\t\t";
                 response += "Fiş No:" + details.receiptNo.ToString() + "\n";
 
-                string t = details.time.ToString();
+                string t = details.time.ToString("D4");
                 t = t.Insert(2, ":");
                 response += "Saat : " + t + "\n\n";
 
