@@ -165,6 +165,33 @@ namespace ZenveNix.Tests
         }
 
         [Fact]
+        public void ReceiptExtrasEachLeaveTheirLineOnThePaper()
+        {
+            Fresh();
+            using (ZenveNixUI window = MainWindow())
+            {
+                Type(window, "infoLineBox", "HOŞ GELDİNİZ");
+                Click(window, "infoLineButton");
+                Type(window, "barcodeBox", "8690000000001");
+                Click(window, "barcodeButton");
+                Find<ComboBox>(window, "infoReceiptTypeBox").SelectedIndex = 1;
+                Type(window, "infoReceiptTextBox", "MENÜ");
+                Type(window, "infoReceiptAmountBox", "25");
+                Click(window, "infoReceiptButton");
+                Click(window, "drawerButton");
+                Click(window, "paperButton");
+                Click(window, "batchCloseButton");
+                Sell(window, "İLAÇ", "100");
+                Type(window, "tcknBox", "12345678901");
+                Type(window, "pharmacyAmountBox", "10");
+                Click(window, "pharmacyButton");
+                Pay(window, 0, "100");
+            }
+            Assert.Matches(@"^HOŞ GELDİNİZ\nBARKOD 8690000000001\nBİLGİ FİŞİ - YEMEK FİŞİ\n.+\nMENÜ\nTUTAR \*25,00\n\[ÇEKMECE AÇILDI\]\n\nBANKA GÜN SONU  KREDİ KARTI \*0,00\n", Paper);
+            Assert.Contains("\nTCKN 12345678901 KATILIM PAYI *10,00\n", Paper);
+        }
+
+        [Fact]
         public void CashierLoginShowsTheActiveCashier()
         {
             GMP3_Operations controller = Fresh();
