@@ -47,6 +47,8 @@ namespace GMP3_form
             this.itemName = copyItem.itemName;
             this.unit = copyItem.unit;
             this.PLUID = copyItem.PLUID;
+            this.vatid = copyItem.vatid;
+            this.limit = copyItem.limit;
             convertNameToByte();
             convertUnittoByte();
         }
