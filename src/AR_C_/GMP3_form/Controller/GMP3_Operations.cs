@@ -2779,7 +2779,7 @@ namespace GMP3_form.Controller
             IntPtr ptr = System.IntPtr.Zero;
 
             StringBuilder buf = new StringBuilder(10000);
-            AR_External_SendCommand(this.terminalNo, G_VAT_TABLE, System.IntPtr.Zero, buf, 10000, 10000);
+            AR_External_SendCommand(this.terminalNo, G_SETTINGS_DATETIME, System.IntPtr.Zero, buf, 10000, 10000);
         }
         public Int32 getSoftwareVersion( ref string version, ref string descr)
         {
