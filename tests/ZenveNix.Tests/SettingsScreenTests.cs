@@ -35,6 +35,7 @@ namespace ZenveNix.Tests
                 Click(window, "removeDeviceButton");
                 Assert.DoesNotContain("AT0000000222", devices.Items.Cast<string>());
                 Assert.Equal(0, controller.CheckDevices("AT0000000222"));
+                Assert.Equal(GMP3_Operations.d_NOK, controller.deleteDevice("AT0000000222"));
 
                 Type(window, "portBox", "COM7");
                 Click(window, "addPortButton");

@@ -1139,7 +1139,7 @@ namespace GMP3_form.Controller
                     return d_NOK;
                 }
 
-            }catch(ArgumentNullException)
+            }catch(ArgumentException)
             {
                 return d_NOK;
             }
