@@ -647,6 +647,7 @@ static void day_answer(Out *o, const Day *d)
 	kv(o, "receipt no", d->receipt_no); kv(o, "z no", d->z_no); kv(o, "ej no", 1);
 	kv(o, "surcharge qty", d->surcharge_qty); kv(o, "discount qty", d->discount_qty); kv(o, "item cancel qty", d->cancel_qty);
 	kv(o, "fiscal receipt num", d->fiscal_num); kv(o, "sale Receipt num", d->sale_num);
+	kv(o, "nonfiscal receipt num", d->invoice_num + d->food_num + d->parking_num + d->advance_num + d->tahsilat_num);
 	kv(o, "void receipt num", d->void_num); kv(o, "invioce receipt num", d->invoice_num);
 	kv(o, "food receipt num", d->food_num); kv(o, "parking receipt num", d->parking_num);
 	ka(o, "section amount", d->section_amount, 12);
@@ -658,7 +659,7 @@ static void day_answer(Out *o, const Day *d)
 	kn(o, "currency name", (char (*)[NAME])d->currency_name, 6);
 	ka(o, "currency total in local", d->currency_local, 6);
 	kv(o, "void receipt total", d->void_total); kv(o, "item cancel total", d->cancel_total);
-	kv(o, "invioce receipt total", d->invoice_total);
+	kv(o, "invioce receipt total", d->invoice_total); kv(o, "food receipt total", d->food_total);
 	ka(o, "vat total", d->vat_total, 8); ka(o, "vat rate", d->vat_rate, 8); ka(o, "vat total vat", d->vat_vat, 8);
 	kv(o, "z total", d->z_total); kv(o, "z total vat", d->z_vat);
 	kv(o, "cumulative total", d->cumulative_total); kv(o, "cumulative vat", d->cumulative_vat);

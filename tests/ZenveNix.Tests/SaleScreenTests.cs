@@ -167,7 +167,7 @@ namespace ZenveNix.Tests
         [Fact]
         public void ReceiptExtrasEachLeaveTheirLineOnThePaper()
         {
-            Fresh();
+            GMP3_Operations controller = Fresh();
             using (ZenveNixUI window = MainWindow())
             {
                 Type(window, "infoLineBox", "HOŞ GELDİNİZ");
@@ -189,6 +189,11 @@ namespace ZenveNix.Tests
             }
             Assert.Matches(@"^HOŞ GELDİNİZ\nBARKOD 8690000000001\nBİLGİ FİŞİ - YEMEK FİŞİ\n.+\nMENÜ\nTUTAR \*25,00\n\[ÇEKMECE AÇILDI\]\n\nBANKA GÜN SONU  KREDİ KARTI \*0,00\n", Paper);
             Assert.Contains("\nTCKN 12345678901 KATILIM PAYI *10,00\n", Paper);
+            string daily = "";
+            object data = null;
+            controller.getCurrentDailyData(ref daily, ref data);
+            Assert.Contains("\nMali Olmayan Fiş No\t:\t1\n", daily);
+            Assert.Contains("\nYemek Fiş Toplam\t:\t2500\n", daily);
         }
 
         [Fact]

@@ -1641,6 +1641,7 @@ namespace GMP3_form.Controller
                                             fiscaldata.discount_quantity = parseString<Int32>(obj[0].Child("discount qty"));
                                             fiscaldata.itemcancel_quantity = parseString<Int32>(obj[0].Child("item cancel qty"));
                                             fiscaldata.fiscal_receipt_num = parseString<Int32>(obj[0].Child("fiscal receipt num"));
+                                            fiscaldata.nonfiscal_receipt_num = parseString<Int32>(obj[0].Child("nonfiscal receipt num"));
                                             fiscaldata.sale_receipt_num = parseString<Int32>(obj[0].Child("sale Receipt num"));
                                             fiscaldata.void_receipt_num = parseString<Int32>(obj[0].Child("void receipt num"));
                                             fiscaldata.invioce_receipt_num = parseString<Int32>(obj[0].Child("invioce receipt num"));
@@ -1700,6 +1701,7 @@ namespace GMP3_form.Controller
                                             fiscaldata.void_receipt_total = parseString<Int32>(obj[0].Child("void receipt total"));
                                             fiscaldata.itemcancel_total = parseString<Int32>(obj[0].Child("item cancel total"));
                                             fiscaldata.invioce_receipt_total = parseString<Int32>(obj[0].Child("invioce receipt total"));
+                                            fiscaldata.food_receipt_total = parseString<Int32>(obj[0].Child("food receipt total"));
                                             var vat_total = parseString<List<Int32>>(obj[0].Child("vat total"));
                                             fiscaldata.vat_total = new Int32[8];
                                             for (var i = 0; i < vat_total.Count; i++)
