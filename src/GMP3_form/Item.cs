@@ -90,7 +90,7 @@ namespace GMP3_form
                 unitByte[i] = temp[i];
             }
         }
-        public byte[] getDecsr()
+        public byte[] getDescr()
         {           
         return nameByte;
         }
@@ -126,42 +126,42 @@ namespace GMP3_form
             get { return itemName; }
             set { itemName = value; }
         }
-        public int assing_vatId
+        public int VatId
         {
             get { return vatid; }
             set { vatid = value; }
         }
-        public int assing_limit
+        public int Limit
         {
             get { return limit; }
             set { limit = value; }
         }
-        public int assing_PLUID
+        public int PluId
         {
             get { return PLUID; }
             set { PLUID = value; }
         }
-        public double assing_price
+        public double Price
         {
             get { return price; }
             set { price = value; }
         }
-        public double assing_quantity
+        public double Quantity
         {
             get { return quantity; }
             set { quantity = value; }
         }
-        public int assing_sectionId
+        public int SectionId
         {
             get { return sectionId; }
             set { sectionId = value; }
         }
-        public int assing_unit
+        public int Unit
         {
             get { return unit; }
             set { unit = value; }
         }
-        public string assing_barcode
+        public string Barcode
         {
             get { return barcode; }
             set { barcode = value; }

@@ -114,7 +114,7 @@
 				sectionBox.Items.Clear();
 				foreach (Item section in sections)
 				{
-					sectionBox.Items.Add(section.assing_sectionId + " " + section.nameOfItem);
+					sectionBox.Items.Add(section.SectionId + " " + section.nameOfItem);
 				}
 				if (sectionBox.Items.Count > 0)
 				{
@@ -147,7 +147,7 @@
 					MessageBox.Show("PLU no, fiyat ve miktar sayı olmalı.");
 					return;
 				}
-				int section = sectionBox.SelectedIndex < 0 ? 0 : sections[sectionBox.SelectedIndex].assing_sectionId;
+				int section = sectionBox.SelectedIndex < 0 ? 0 : sections[sectionBox.SelectedIndex].SectionId;
 				if (plu != 0)
 				{
 					string pluName = "";

@@ -839,9 +839,9 @@ namespace GMP3_form.Controller
                         {
                             Item itm = new Item();
                             itm.nameOfItem =Encoding.UTF8.GetString(a.items[i].DESCR);
-                            itm.assing_PLUID = a.items[i].plu;
-                            itm.assing_price = Convert.ToDouble(a.items[i].price) / 100;
-                            itm.assing_quantity = Convert.ToDouble(a.items[i].qty) / 10000;
+                            itm.PluId = a.items[i].plu;
+                            itm.Price = Convert.ToDouble(a.items[i].price) / 100;
+                            itm.Quantity = Convert.ToDouble(a.items[i].qty) / 10000;
                             receiptItems.Add(itm);
                         }
                     }
@@ -909,13 +909,13 @@ namespace GMP3_form.Controller
             try
             {
                 
-                saveReceipt.Write(item.assing_quantity);
+                saveReceipt.Write(item.Quantity);
                 saveReceipt.Write(" ");
                 saveReceipt.Write(item.nameOfItem);
                 saveReceipt.Write(" ");
-                saveReceipt.Write(item.assing_price);
+                saveReceipt.Write(item.Price);
                 saveReceipt.Write(" ");
-                saveReceipt.Write(item.assing_price*item.assing_quantity);
+                saveReceipt.Write(item.Price*item.Quantity);
                 saveReceipt.WriteLine();
                 saveReceipt.Flush();
                 return d_OK;
@@ -1216,11 +1216,11 @@ namespace GMP3_form.Controller
         {
             AR_EX_PRINT_RECEIPT_ITEM data = new AR_EX_PRINT_RECEIPT_ITEM();
             itemdata.convertNameToByte();
-            data.DESCR = itemdata.getDecsr();
-            data.plu = itemdata.assing_PLUID;
-            data.qty = (Int32)(itemdata.assing_quantity * 10000);
-            data.section = itemdata.assing_sectionId;
-            data.price = Convert.ToInt32(itemdata.assing_price * 100);
+            data.DESCR = itemdata.getDescr();
+            data.plu = itemdata.PluId;
+            data.qty = (Int32)(itemdata.Quantity * 10000);
+            data.section = itemdata.SectionId;
+            data.price = Convert.ToInt32(itemdata.Price * 100);
 
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
@@ -2022,12 +2022,12 @@ namespace GMP3_form.Controller
         public Int32 programPLUTable(Item plutable,ref string errorcode)
         {
             AR_EX_PROGRAM_PLU_TABLE data = new AR_EX_PROGRAM_PLU_TABLE();
-            data.sectionId = plutable.assing_sectionId;
+            data.sectionId = plutable.SectionId;
             plutable.convertNameToByte();
-            data.DESCR = plutable.getDecsr();
-            data.price = (Int32)(plutable.assing_price * 100);
-            data.pluId = plutable.assing_PLUID;
-            data.unit = plutable.assing_unit;
+            data.DESCR = plutable.getDescr();
+            data.price = (Int32)(plutable.Price * 100);
+            data.pluId = plutable.PluId;
+            data.unit = plutable.Unit;
             plutable.convertbarcodetoByte();
             data.BARCODE = plutable.getBarcode();
 
@@ -2167,10 +2167,10 @@ namespace GMP3_form.Controller
             {
                 data.items[x].DESCR = new byte[24];
                 Encoding.UTF8.GetBytes(items[x].nameOfItem).CopyTo(data.items[x].DESCR, 0);
-                data.items[x].plu = items[x].assing_PLUID;
-                data.items[x].price = (Int32)(Convert.ToInt32(items[x].assing_price * 100));
-                data.items[x].qty = Convert.ToInt32(items[x].assing_quantity * 10000);
-                data.items[x].section = items[x].assing_sectionId;
+                data.items[x].plu = items[x].PluId;
+                data.items[x].price = (Int32)(Convert.ToInt32(items[x].Price * 100));
+                data.items[x].qty = Convert.ToInt32(items[x].Quantity * 10000);
+                data.items[x].section = items[x].SectionId;
             }
 
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
@@ -3634,8 +3634,8 @@ namespace GMP3_form.Controller
                     string name = Encoding.UTF8.GetString(a.sections[i].DECSR);
 
                     Item sec = new Item(name, 0, Convert.ToDouble(a.sections[i].price) / 100, a.sections[i].sectionId, 1, "", 0);
-                    sec.assing_vatId = a.sections[i].vatId;
-                    sec.assing_limit = a.sections[i].limit;
+                    sec.VatId = a.sections[i].vatId;
+                    sec.Limit = a.sections[i].limit;
                     sections.Add(sec);
                 }
             }
