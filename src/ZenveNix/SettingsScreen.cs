@@ -65,7 +65,7 @@
 					MessageBox.Show("Port girin.");
 					return;
 				}
-				controller.writerport(portBox.Text.Trim());
+				controller.writePort(portBox.Text.Trim());
 				showDevices();
 			}
 

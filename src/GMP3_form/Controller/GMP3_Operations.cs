@@ -135,7 +135,7 @@ namespace GMP3_form.Controller
         List<string> deviceList;
         List<string> portList;
         string filename;
-        string portsfilname;
+        string portsFilename;
         private OnReadyCallback onreadycallback_f;
         private static ProgressCallback progressCallback;
         #endregion
@@ -193,7 +193,7 @@ namespace GMP3_form.Controller
             }
         }
 
-        private string commonAppData = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Pridetra");
+        private string dataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Pridetra");
         private string terminalNo = "";
         private volatile int waitForReady = 1;
         private string devicesString = "{  \"terminals\": [ \"AT0000000111\" ";
@@ -240,7 +240,7 @@ namespace GMP3_form.Controller
             public Int32 nonfiscal_receipt_num;
             public Int32 sale_receipt_num;
             public Int32 void_receipt_num;
-            public Int32 invioce_receipt_num;
+            public Int32 invoice_receipt_num;
             public Int32 food_receipt_num;
             public Int32 parking_receipt_num;
             public Int32[] section_amount;
@@ -256,7 +256,7 @@ namespace GMP3_form.Controller
             public Int32[] currency_totalinlocal;
             public Int32 void_receipt_total;
             public Int32 itemcancel_total;
-            public Int32 invioce_receipt_total;
+            public Int32 invoice_receipt_total;
             public Int32 food_receipt_total;
             public Int32[] vat_total;
             public Int32[] vat_rate;
@@ -381,7 +381,7 @@ namespace GMP3_form.Controller
         public struct AR_EX_PROGRAM_SECTION_TABLE
         {
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
-            public byte[] DECSR;
+            public byte[] DESCR;
             public Int32 sectionId;
             public Int32 price;
             public Int32 vatId;
@@ -420,7 +420,7 @@ namespace GMP3_form.Controller
         public struct AR_EX_PROGRAM_ADJUSTMENT
         {
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 16)]
-            public byte[] DECSR;
+            public byte[] DESCR;
             public Int32 type;
             public Int32 value;
         };
@@ -440,7 +440,7 @@ namespace GMP3_form.Controller
 
         #region "RECEIPT_LIMIT STRUCT"
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
-        public struct AR_EX_PROGRAM_RECIPT_LIMIT
+        public struct AR_EX_PROGRAM_RECEIPT_LIMIT
         {
             public Int32 limit;
         };
@@ -532,7 +532,7 @@ namespace GMP3_form.Controller
             public Int32 amount;
             public Int32 type;
             public Int32 index;
-            public Int32 uniqueueid;
+            public Int32 uniqueid;
         };
         #endregion
 
@@ -779,11 +779,11 @@ namespace GMP3_form.Controller
 
         public GMP3_Operations()
         {
-            filename = Path.Combine(commonAppData, "deviceList1.txt");
-            portsfilname = Path.Combine(commonAppData, "portList1.txt");
-            System.IO.Directory.CreateDirectory(commonAppData);
+            filename = Path.Combine(dataFolder, "deviceList1.txt");
+            portsFilename = Path.Combine(dataFolder, "portList1.txt");
+            System.IO.Directory.CreateDirectory(dataFolder);
             file = File.Open(filename, FileMode.OpenOrCreate, FileAccess.ReadWrite);
-            portfile = File.Open(portsfilname, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+            portfile = File.Open(portsFilename, FileMode.OpenOrCreate, FileAccess.ReadWrite);
             writeFile = new StreamWriter(file);
             writeport = new StreamWriter(portfile);
             writeport.AutoFlush = true;
@@ -806,7 +806,7 @@ namespace GMP3_form.Controller
             file.Close();
             portfile.Close();
             System.IO.File.WriteAllLines(filename, deviceList);
-            System.IO.File.WriteAllLines(portsfilname, portList);
+            System.IO.File.WriteAllLines(portsFilename, portList);
         }
 
         public Int32 checkLastReceipt(ref List<Item> receiptItems,ref string receiptNo, string reid)
@@ -854,7 +854,7 @@ namespace GMP3_form.Controller
 
         public int readReceiptItems(ListView receiptItems,string terNo)
         {
-            string path = Path.Combine(commonAppData, terNo + ".txt");
+            string path = Path.Combine(dataFolder, terNo + ".txt");
             receiptFile = File.Open(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
             readReceipt = new StreamReader(receiptFile);
             if (readReceipt == null)
@@ -1029,7 +1029,7 @@ namespace GMP3_form.Controller
             return d_OK;
         }
 
-        public int writerport(String port)
+        public int writePort(String port)
         {
             if (writeport != null)
             {
@@ -1280,7 +1280,7 @@ namespace GMP3_form.Controller
             data.amount = Convert.ToInt32(amount * 100);
             data.type = type;
             data.index = index;
-            data.uniqueueid = receiptid;
+            data.uniqueid = receiptid;
 
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
@@ -1312,7 +1312,7 @@ namespace GMP3_form.Controller
 
                 }
 
-                String path = Path.Combine(commonAppData, terminalNo + ".txt");
+                String path = Path.Combine(dataFolder, terminalNo + ".txt");
                 File.WriteAllText(path, String.Empty);
 
 
@@ -1425,8 +1425,8 @@ namespace GMP3_form.Controller
                                     {
 
                                         data.sections[i].sectionId = parseString<Int32>(arr2[i].Child("sectionId"));
-                                        data.sections[i].DECSR = new byte[16];
-                                        data.sections[i].DECSR = Encoding.UTF8.GetBytes(parseString<String>(arr2[i].Child("descr")));
+                                        data.sections[i].DESCR = new byte[16];
+                                        data.sections[i].DESCR = Encoding.UTF8.GetBytes(parseString<String>(arr2[i].Child("descr")));
                                         data.sections[i].price = parseString<Int32>(arr2[i].Child("price"));
                                         data.sections[i].vatId = parseString<Int32>(arr2[i].Child("vatid"));
                                         data.sections[i].limit = parseString<Int32>(arr2[i].Child("limit"));
@@ -1553,7 +1553,7 @@ namespace GMP3_form.Controller
                             {
                                 AR_EX_PROGRAM_SECTION_TABLE data = new AR_EX_PROGRAM_SECTION_TABLE();
                                 data.sectionId = parseString<Int32>(obj[0].Child("sectionId"));
-                                data.DECSR = Encoding.UTF8.GetBytes(parseString<string>(obj[0].Child("descr")));
+                                data.DESCR = Encoding.UTF8.GetBytes(parseString<string>(obj[0].Child("descr")));
                                 data.price = parseString<Int32>(obj[0].Child("price"));
                                 data.vatId = parseString<Int32>(obj[0].Child("vatId"));
                                 data.limit = parseString<Int32>(obj[0].Child("limit"));
@@ -1583,7 +1583,7 @@ namespace GMP3_form.Controller
                         case G_ADJUSTMENT:
                             {
                                 AR_EX_PROGRAM_ADJUSTMENT data = new AR_EX_PROGRAM_ADJUSTMENT();
-                                data.DECSR = Encoding.UTF8.GetBytes(parseString<String>(obj[0].Child("descr")));
+                                data.DESCR = Encoding.UTF8.GetBytes(parseString<String>(obj[0].Child("descr")));
                                 data.type = parseString<Int32>(obj[0].Child("type"));
                                 data.value = parseString<Int32>(obj[0].Child("value"));
                                 res = (Object)data;
@@ -1600,7 +1600,7 @@ namespace GMP3_form.Controller
                             break;
                         case G_RECEIPT_LIMIT:
                             {
-                                AR_EX_PROGRAM_RECIPT_LIMIT data = new AR_EX_PROGRAM_RECIPT_LIMIT();
+                                AR_EX_PROGRAM_RECEIPT_LIMIT data = new AR_EX_PROGRAM_RECEIPT_LIMIT();
                                 data.limit = parseString<Int32>(obj[0].Child("limit"));
                                 res = (Object)data;
                             }
@@ -1644,7 +1644,7 @@ namespace GMP3_form.Controller
                                             fiscaldata.nonfiscal_receipt_num = parseString<Int32>(obj[0].Child("nonfiscal receipt num"));
                                             fiscaldata.sale_receipt_num = parseString<Int32>(obj[0].Child("sale Receipt num"));
                                             fiscaldata.void_receipt_num = parseString<Int32>(obj[0].Child("void receipt num"));
-                                            fiscaldata.invioce_receipt_num = parseString<Int32>(obj[0].Child("invioce receipt num"));
+                                            fiscaldata.invoice_receipt_num = parseString<Int32>(obj[0].Child("invioce receipt num"));
                                             fiscaldata.food_receipt_num = parseString<Int32>(obj[0].Child("food receipt num"));
                                             fiscaldata.parking_receipt_num = parseString<Int32>(obj[0].Child("parking receipt num"));
 
@@ -1700,7 +1700,7 @@ namespace GMP3_form.Controller
                                             Console.WriteLine("void");
                                             fiscaldata.void_receipt_total = parseString<Int32>(obj[0].Child("void receipt total"));
                                             fiscaldata.itemcancel_total = parseString<Int32>(obj[0].Child("item cancel total"));
-                                            fiscaldata.invioce_receipt_total = parseString<Int32>(obj[0].Child("invioce receipt total"));
+                                            fiscaldata.invoice_receipt_total = parseString<Int32>(obj[0].Child("invioce receipt total"));
                                             fiscaldata.food_receipt_total = parseString<Int32>(obj[0].Child("food receipt total"));
                                             var vat_total = parseString<List<Int32>>(obj[0].Child("vat total"));
                                             fiscaldata.vat_total = new Int32[8];
@@ -1929,7 +1929,7 @@ namespace GMP3_form.Controller
 
             }
 
-            String path = Path.Combine(commonAppData, terminalNo + ".txt");
+            String path = Path.Combine(dataFolder, terminalNo + ".txt");
             File.WriteAllText(path, String.Empty);
             
             return x;
@@ -1990,10 +1990,10 @@ namespace GMP3_form.Controller
         public Int32 programSection(Int32 sId, Int32 amount, string name, Int32 vat, Int32 limit,ref string errorcode)
         {
             AR_EX_PROGRAM_SECTION_TABLE data = new AR_EX_PROGRAM_SECTION_TABLE();
-            data.DECSR = new byte[16];
+            data.DESCR = new byte[16];
 
-            System.Buffer.BlockCopy(name.ToCharArray(), 0, data.DECSR, 0, name.Length);
-            Encoding.UTF8.GetBytes(name).CopyTo(data.DECSR, 0);
+            System.Buffer.BlockCopy(name.ToCharArray(), 0, data.DESCR, 0, name.Length);
+            Encoding.UTF8.GetBytes(name).CopyTo(data.DESCR, 0);
             data.limit = limit;
             data.price = amount;
             data.sectionId = sId;
@@ -2079,10 +2079,10 @@ namespace GMP3_form.Controller
         public Int32 programAdjustmentMethod(Int32 type, string descr, Int32 value,ref string errorcode)
         {
             AR_EX_PROGRAM_ADJUSTMENT data = new AR_EX_PROGRAM_ADJUSTMENT();
-            data.DECSR = new byte[16];
+            data.DESCR = new byte[16];
             data.type = type;
             data.value = value;
-            Encoding.UTF8.GetBytes(descr).CopyTo(data.DECSR, 0);
+            Encoding.UTF8.GetBytes(descr).CopyTo(data.DESCR, 0);
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
 
@@ -2288,7 +2288,7 @@ namespace GMP3_form.Controller
 
         public Int32 programReceiptLimitMethod(Double p,ref string errorcode)
         {
-            AR_EX_PROGRAM_RECIPT_LIMIT data = new AR_EX_PROGRAM_RECIPT_LIMIT();
+            AR_EX_PROGRAM_RECEIPT_LIMIT data = new AR_EX_PROGRAM_RECEIPT_LIMIT();
             data.limit = (Int32)(p * 100);
 
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
@@ -2395,7 +2395,7 @@ namespace GMP3_form.Controller
             return x;
         }
 
-        public Int32 printReceiptAdjustmentMethod(ref string errorcode,string desciption,int amount,int mode, int type,int index = 0)
+        public Int32 printReceiptAdjustmentMethod(ref string errorcode,string description,int amount,int mode, int type,int index = 0)
         {
 
             AR_EX_PRINT_RECEIPT_ADJUSTMENT data = new AR_EX_PRINT_RECEIPT_ADJUSTMENT();
@@ -2405,7 +2405,7 @@ namespace GMP3_form.Controller
             data.index = index;
             data.type = type;
             data.DESCR = new byte[16];
-            Encoding.UTF8.GetBytes(desciption).CopyTo(data.DESCR, 0);
+            Encoding.UTF8.GetBytes(description).CopyTo(data.DESCR, 0);
 
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
@@ -2526,7 +2526,7 @@ namespace GMP3_form.Controller
             if (x == d_OK)
             {
                 AR_EX_PROGRAM_SECTION_TABLE a = (AR_EX_PROGRAM_SECTION_TABLE)receipt;
-                name = Encoding.UTF8.GetString(a.DECSR);
+                name = Encoding.UTF8.GetString(a.DESCR);
                 price = (Convert.ToDouble(a.price))/100;
                 vatid = a.vatId;
                 limit = a.limit;
@@ -2710,7 +2710,7 @@ namespace GMP3_form.Controller
 
             if (x == d_OK)
             {
-                AR_EX_PROGRAM_RECIPT_LIMIT a = (AR_EX_PROGRAM_RECIPT_LIMIT)receipt;
+                AR_EX_PROGRAM_RECEIPT_LIMIT a = (AR_EX_PROGRAM_RECEIPT_LIMIT)receipt;
                 limit = (a.limit) / 100;
 
                 return d_OK;
@@ -2838,7 +2838,7 @@ namespace GMP3_form.Controller
                 res += "\nMali Olmayan Fiş No\t:\t" + Convert.ToString(x.nonfiscal_receipt_num);
                 res += "\nGeçerli Satış Fiş Sayısı\t:\t" + Convert.ToString(x.sale_receipt_num);
                 res += "\nFiş İptal Adedi\t:\t" + Convert.ToString(x.void_receipt_num);
-                res += "\nFatura Fiş Adedi\t:\t" + Convert.ToString(x.invioce_receipt_num);
+                res += "\nFatura Fiş Adedi\t:\t" + Convert.ToString(x.invoice_receipt_num);
                 res += "\nYemek Fiş Adedi\t:\t" + Convert.ToString(x.food_receipt_num);
                 res += "\nOtopark Fiş Adedi\t:\t" + Convert.ToString(x.parking_receipt_num);
 
@@ -2863,7 +2863,7 @@ namespace GMP3_form.Controller
 
                 res += "\nFiş İptal Toplamı\t:\t" + Convert.ToString(x.void_receipt_total);
                 res += "\nKalem İptal Toplamı\t:\t" + Convert.ToString(x.itemcancel_total);
-                res += "\nFatura Fiş Toplamı\t:\t" + Convert.ToString(x.invioce_receipt_total);
+                res += "\nFatura Fiş Toplamı\t:\t" + Convert.ToString(x.invoice_receipt_total);
                 res += "\nYemek Fiş Toplam\t:\t" + Convert.ToString(x.food_receipt_total);
 
                 for (int i = 0; i < 8; i++)
@@ -2931,7 +2931,7 @@ namespace GMP3_form.Controller
                 res += "\nMali Olmayan Fiş No\t:\t" + Convert.ToString(x.nonfiscal_receipt_num);
                 res += "\nGeçerli Satış Fiş Sayısı\t:\t" + Convert.ToString(x.sale_receipt_num);
                 res += "\nFiş İptal Adedi\t:\t" + Convert.ToString(x.void_receipt_num);
-                res += "\nFatura Fiş Adedi\t:\t" + Convert.ToString(x.invioce_receipt_num);
+                res += "\nFatura Fiş Adedi\t:\t" + Convert.ToString(x.invoice_receipt_num);
                 res += "\nYemek Fiş Adedi\t:\t" + Convert.ToString(x.food_receipt_num);
                 res += "\nOtopark Fiş Adedi\t:\t" + Convert.ToString(x.parking_receipt_num);
 
@@ -2956,7 +2956,7 @@ namespace GMP3_form.Controller
 
                 res += "\nFiş İptal Toplamı\t:\t" + Convert.ToString(x.void_receipt_total);
                 res += "\nKalem İptal Toplamı\t:\t" + Convert.ToString(x.itemcancel_total);
-                res += "\nFatura Fiş Toplamı\t:\t" + Convert.ToString(x.invioce_receipt_total);
+                res += "\nFatura Fiş Toplamı\t:\t" + Convert.ToString(x.invoice_receipt_total);
                 res += "\nYemek Fiş Toplam\t:\t" + Convert.ToString(x.food_receipt_total);
 
                 for (int i = 0; i < 8; i++)
@@ -3083,15 +3083,15 @@ namespace GMP3_form.Controller
             }
             return d_NOK;
         }
-        public Int32 getEjQuery(Int32 beginz, Int32 endz, Int32 beginreciptno, Int32 endreciptno, ref Int32 beginline, ref Int32 endline)
+        public Int32 getEjQuery(Int32 beginz, Int32 endz, Int32 beginreceiptno, Int32 endreceiptno, ref Int32 beginline, ref Int32 endline)
         {
 
             AR_EX_GET_FISCAL_DATA data = new AR_EX_GET_FISCAL_DATA();
             data.index = O_EJ_QUERY;
             data.param1 = beginz;
             data.param2 = endz;
-            data.param3 = beginreciptno;
-            data.param4 = endreciptno;
+            data.param3 = beginreceiptno;
+            data.param4 = endreceiptno;
 
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
@@ -3236,7 +3236,7 @@ namespace GMP3_form.Controller
                 res = beginSaleData.receiptid;
                 try
                 {
-                    String path = Path.Combine(commonAppData, terminalNo + ".txt");
+                    String path = Path.Combine(dataFolder, terminalNo + ".txt");
                     receiptFile = File.Open(path, FileMode.Append, FileAccess.Write);
                     saveReceipt = new StreamWriter(receiptFile);
                 }
@@ -3631,7 +3631,7 @@ namespace GMP3_form.Controller
 
                 for (Int32 i = 0; i < a.sectionCount; i++)
                 {
-                    string name = Encoding.UTF8.GetString(a.sections[i].DECSR);
+                    string name = Encoding.UTF8.GetString(a.sections[i].DESCR);
 
                     Item sec = new Item(name, 0, Convert.ToDouble(a.sections[i].price) / 100, a.sections[i].sectionId, 1, "", 0);
                     sec.VatId = a.sections[i].vatId;
@@ -3786,17 +3786,17 @@ namespace GMP3_form.Controller
             return d_OK;
         }
 
-        public Int32 convertToBmp(ref byte[] orgiPic, ref byte[] printablePic, ref ushort xSize, ref ushort ySize,ref ulong totalSize)
+        public Int32 convertToBmp(ref byte[] originalPic, ref byte[] printablePic, ref ushort xSize, ref ushort ySize,ref ulong totalSize)
         {
-            byte[] outBuffer = new byte[orgiPic.Length];
+            byte[] outBuffer = new byte[originalPic.Length];
 
-            IntPtr orginPic = Marshal.AllocHGlobal(orgiPic.Length);
-            Marshal.Copy(orgiPic, 0, orginPic, orgiPic.Length);
+            IntPtr original = Marshal.AllocHGlobal(originalPic.Length);
+            Marshal.Copy(originalPic, 0, original, originalPic.Length);
 
             IntPtr printed = Marshal.AllocHGlobal(outBuffer.Length);
-            Marshal.Copy(outBuffer, 0, printed, orgiPic.Length);
+            Marshal.Copy(outBuffer, 0, printed, originalPic.Length);
 
-            ushort ret =AR_External_bmpToData(orginPic, printed,ref xSize,ref ySize,ref totalSize);
+            ushort ret =AR_External_bmpToData(original, printed,ref xSize,ref ySize,ref totalSize);
 
             if (totalSize > 1800)
             {
@@ -3805,7 +3805,7 @@ namespace GMP3_form.Controller
             }
             Marshal.Copy(printed, printablePic, 0, (int)totalSize);
 
-            var hex = new StringBuilder(orgiPic.Length * 2);
+            var hex = new StringBuilder(originalPic.Length * 2);
             foreach (var b in printablePic)
             {
                 hex.AppendFormat("{0:x2}", b);
