@@ -417,7 +417,7 @@
 				string descr = "";
 				string library = "";
 				controller.getSoftwareVersion(ref version, ref descr);
-				controller.getver(ref library);
+				controller.getApiVersion(ref library);
 				versionLabel.Text = "ÖKC : " + version + " " + descr + "   Kütüphane : " + library;
 			}
 

@@ -121,7 +121,7 @@ namespace GMP3_form.Controller
         }
         #endregion
 
-        #region "Nekadar buradayim"
+        #region "Fields"
         private static GMP3_Operations instance = null;
         private FileStream file = null;
         private FileStream portfile = null;
@@ -809,7 +809,7 @@ namespace GMP3_form.Controller
             System.IO.File.WriteAllLines(portsFilename, portList);
         }
 
-        public Int32 checkLastReceipt(ref List<Item> receiptItems,ref string receiptNo, string reid)
+        public Int32 checkLastReceipt(ref List<Item> receiptItems,ref string receiptNo, string receiptId)
         {
             string res="";
             object receiptin = null;
@@ -827,22 +827,22 @@ namespace GMP3_form.Controller
 
             int aStatus = -1; int aItem_count = 0; int aTotal_loan = 0;
             res = "";
-            if (saleReceiptStatus(Convert.ToInt32(reid), ref aStatus, ref aItem_count, ref aTotal_loan, ref res) == Controller.GMP3_Operations.d_OK)
+            if (saleReceiptStatus(Convert.ToInt32(receiptId), ref aStatus, ref aItem_count, ref aTotal_loan, ref res) == Controller.GMP3_Operations.d_OK)
             {
                 if (aStatus == 3 || aStatus == 4 || aStatus == 5 || aStatus == 6 /*started,numairceipt,cancelled,cancelledwithtax,ended*/)
                 {
                     receiptin = null;
-                    if (saleReceiptDetailsMethod(Convert.ToInt32(reid),ref receiptin) == 0)
+                    if (saleReceiptDetailsMethod(Convert.ToInt32(receiptId),ref receiptin) == 0)
                     {
-                        GMP3_Operations.SALE_RECEIPT_DETAILS_DATA a = (GMP3_Operations.SALE_RECEIPT_DETAILS_DATA)receiptin;
-                        for (int i = 0; i < a.itemcount; i++)
+                        GMP3_Operations.SALE_RECEIPT_DETAILS_DATA details = (GMP3_Operations.SALE_RECEIPT_DETAILS_DATA)receiptin;
+                        for (int i = 0; i < details.itemcount; i++)
                         {
-                            Item itm = new Item();
-                            itm.nameOfItem =Encoding.UTF8.GetString(a.items[i].DESCR);
-                            itm.PluId = a.items[i].plu;
-                            itm.Price = Convert.ToDouble(a.items[i].price) / 100;
-                            itm.Quantity = Convert.ToDouble(a.items[i].qty) / 10000;
-                            receiptItems.Add(itm);
+                            Item item = new Item();
+                            item.nameOfItem =Encoding.UTF8.GetString(details.items[i].DESCR);
+                            item.PluId = details.items[i].plu;
+                            item.Price = Convert.ToDouble(details.items[i].price) / 100;
+                            item.Quantity = Convert.ToDouble(details.items[i].qty) / 10000;
+                            receiptItems.Add(item);
                         }
                     }
                 }
@@ -1395,14 +1395,14 @@ namespace GMP3_form.Controller
                                
                                 if (data.vatCount != 0)
                                 {
-                                    JsonArrayObjects arr2 = JsonObject.ParseArray(obj[0].Child("Vats"));
+                                    JsonArrayObjects vatArray = JsonObject.ParseArray(obj[0].Child("Vats"));
                                     data.vats = new AR_EX_PROGRAM_VAT_TABLE[data.vatCount];
 
                                     for (int i=0;i<data.vatCount;i++)
                                     {
                                         
-                                        data.vats[i].vatId = parseString<Int32>(arr2[i].Child("vatid"));
-                                        data.vats[i].vatRate = parseString<Int32>(arr2[i].Child("vatRate"));
+                                        data.vats[i].vatId = parseString<Int32>(vatArray[i].Child("vatid"));
+                                        data.vats[i].vatRate = parseString<Int32>(vatArray[i].Child("vatRate"));
                                     }
 
                                 }
@@ -1418,18 +1418,18 @@ namespace GMP3_form.Controller
 
                                 if (data.sectionCount != 0)
                                 {
-                                    JsonArrayObjects arr2 = JsonObject.ParseArray(obj[0].Child("Sections"));
+                                    JsonArrayObjects sectionArray = JsonObject.ParseArray(obj[0].Child("Sections"));
                                     data.sections = new AR_EX_PROGRAM_SECTION_TABLE[data.sectionCount];
 
                                     for (int i = 0; i < data.sectionCount; i++)
                                     {
 
-                                        data.sections[i].sectionId = parseString<Int32>(arr2[i].Child("sectionId"));
+                                        data.sections[i].sectionId = parseString<Int32>(sectionArray[i].Child("sectionId"));
                                         data.sections[i].DESCR = new byte[16];
-                                        data.sections[i].DESCR = Encoding.UTF8.GetBytes(parseString<String>(arr2[i].Child("descr")));
-                                        data.sections[i].price = parseString<Int32>(arr2[i].Child("price"));
-                                        data.sections[i].vatId = parseString<Int32>(arr2[i].Child("vatid"));
-                                        data.sections[i].limit = parseString<Int32>(arr2[i].Child("limit"));
+                                        data.sections[i].DESCR = Encoding.UTF8.GetBytes(parseString<String>(sectionArray[i].Child("descr")));
+                                        data.sections[i].price = parseString<Int32>(sectionArray[i].Child("price"));
+                                        data.sections[i].vatId = parseString<Int32>(sectionArray[i].Child("vatid"));
+                                        data.sections[i].limit = parseString<Int32>(sectionArray[i].Child("limit"));
 
                                     }
 
@@ -1464,7 +1464,7 @@ namespace GMP3_form.Controller
                                 }
                                 if (data.itemcount != 0)
                                 {
-                                    JsonArrayObjects arr1 = JsonObject.ParseArray(obj[0].Child("Items"));
+                                    JsonArrayObjects itemArray = JsonObject.ParseArray(obj[0].Child("Items"));
                                     data.items = new AR_EX_PRINT_RECEIPT_ITEM[data.itemcount];
                                     data.discount = new Int32[data.itemcount];
                                     data.surcharge = new Int32[data.itemcount];
@@ -1472,13 +1472,13 @@ namespace GMP3_form.Controller
                                     for (int i = 0; i < data.itemcount; i++)
                                     {
                                         data.items[i].DESCR = new byte[24];
-                                        data.items[i].DESCR = Encoding.UTF8.GetBytes(parseString<String>(arr1[i].Child("descr")));
-                                        data.items[i].qty = parseString<Int32>(arr1[i].Child("qty"));
-                                        data.items[i].price = parseString<Int32>(arr1[i].Child("price"));
-                                        data.items[i].section = parseString<Int32>(arr1[i].Child("section"));
-                                        data.items[i].plu = parseString<Int32>(arr1[i].Child("plu"));
-                                        data.discount[i] = parseString<Int32>(arr1[i].Child("discount"));
-                                        data.surcharge[i] = parseString<Int32>(arr1[i].Child("surcharge"));
+                                        data.items[i].DESCR = Encoding.UTF8.GetBytes(parseString<String>(itemArray[i].Child("descr")));
+                                        data.items[i].qty = parseString<Int32>(itemArray[i].Child("qty"));
+                                        data.items[i].price = parseString<Int32>(itemArray[i].Child("price"));
+                                        data.items[i].section = parseString<Int32>(itemArray[i].Child("section"));
+                                        data.items[i].plu = parseString<Int32>(itemArray[i].Child("plu"));
+                                        data.discount[i] = parseString<Int32>(itemArray[i].Child("discount"));
+                                        data.surcharge[i] = parseString<Int32>(itemArray[i].Child("surcharge"));
 
                                     }
                                 }
@@ -1490,14 +1490,14 @@ namespace GMP3_form.Controller
                                     data.operatorId = new Int32[data.paymentItemCount];
                                     data.amount = new Int32[data.paymentItemCount];
                                     data.descr = new String[data.paymentItemCount];
-                                    JsonArrayObjects arr2 = JsonObject.ParseArray(obj[0].Child("paymentDetail"));
+                                    JsonArrayObjects paymentArray = JsonObject.ParseArray(obj[0].Child("paymentDetail"));
 
                                     for (int i = 0; i < data.paymentItemCount; i++)
                                     {
-                                        data.type[i] = parseString<Int32>(arr2[i].Child("type"));
-                                        data.operatorId[i] = parseString<Int32>(arr2[i].Child("operatorId"));
-                                        data.amount[i] = parseString<Int32>(arr2[i].Child("amount"));
-                                        data.descr[i] = parseString<String>(arr2[i].Child("descr"));
+                                        data.type[i] = parseString<Int32>(paymentArray[i].Child("type"));
+                                        data.operatorId[i] = parseString<Int32>(paymentArray[i].Child("operatorId"));
+                                        data.amount[i] = parseString<Int32>(paymentArray[i].Child("amount"));
+                                        data.descr[i] = parseString<String>(paymentArray[i].Child("descr"));
                                     }
                                 }
 
@@ -1506,10 +1506,10 @@ namespace GMP3_form.Controller
                             break;
                         case P_PAYMENT_ITEM:
                             {
-                                Int32 status1 = parseString<Int32>(obj[0].Child("receipt status"));
-                                Int32 id1 = parseString<Int32>(obj[0].Child("receipt id"));
-                                if (status1 == 1) {
-                                    res = id1.ToString();
+                                Int32 receiptStatus = parseString<Int32>(obj[0].Child("receipt status"));
+                                Int32 receiptId = parseString<Int32>(obj[0].Child("receipt id"));
+                                if (receiptStatus == 1) {
+                                    res = receiptId.ToString();
                                     return d_OK;
                                 }
                                 else
@@ -2286,10 +2286,10 @@ namespace GMP3_form.Controller
             return x;
         }
 
-        public Int32 programReceiptLimitMethod(Double p,ref string errorcode)
+        public Int32 programReceiptLimitMethod(Double limit,ref string errorcode)
         {
             AR_EX_PROGRAM_RECEIPT_LIMIT data = new AR_EX_PROGRAM_RECEIPT_LIMIT();
-            data.limit = (Int32)(p * 100);
+            data.limit = (Int32)(limit * 100);
 
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
@@ -2312,14 +2312,14 @@ namespace GMP3_form.Controller
             return x;
         }
 
-        public Int32 cashierSettingsMethod(Int32 p1, string descr, string passw, Int32 status,ref string errorcode)
+        public Int32 cashierSettingsMethod(Int32 cashierId, string descr, string password, Int32 status,ref string errorcode)
         {
             AR_EX_SETTINGS_CASHIER data = new AR_EX_SETTINGS_CASHIER();
             data.DESCR = new byte[16];
             data.password = new byte[4];
-            data.cashierId = p1;
+            data.cashierId = cashierId;
             Encoding.UTF8.GetBytes(descr).CopyTo(data.DESCR, 0);
-            Encoding.UTF8.GetBytes(passw).CopyTo(data.password, 0);
+            Encoding.UTF8.GetBytes(password).CopyTo(data.password, 0);
             data.status = status;
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
@@ -2341,12 +2341,12 @@ namespace GMP3_form.Controller
             return x;
         }
 
-        public Int32 settingsDateTimeMethod(Int32 firstdate, Int32 p,ref string errorcode)
+        public Int32 settingsDateTimeMethod(Int32 date, Int32 time,ref string errorcode)
         {
 
             AR_EX_SETTINGS_DATETIME data = new AR_EX_SETTINGS_DATETIME();
-            data.date = firstdate;
-            data.time = p;
+            data.date = date;
+            data.time = time;
 
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
@@ -3756,31 +3756,31 @@ namespace GMP3_form.Controller
             return d_OK;
         }
 
-        public void getver(ref string res)
+        public void getApiVersion(ref string res)
         {
 
-            IntPtr ver1 = AR_External_getAPIversion();
+            IntPtr versionPointer = AR_External_getAPIversion();
 
-            String version_of_dist = Marshal.PtrToStringAnsi(ver1);
-            Console.WriteLine(version_of_dist);
-            res = version_of_dist;
+            String version = Marshal.PtrToStringAnsi(versionPointer);
+            Console.WriteLine(version);
+            res = version;
         }
 
         public Int32 programMerchantLogo(Int32 status, Int32 width, Int32 height, Int32 location, byte[] data, Int32 count)
         {
-            AR_EX_PROGRAM_MERCHANT_LOGO data1 = new AR_EX_PROGRAM_MERCHANT_LOGO();
-            data1.status = status;
-            data1.width = width;
-            data1.height = height; 
-            data1.location = location;
+            AR_EX_PROGRAM_MERCHANT_LOGO logo = new AR_EX_PROGRAM_MERCHANT_LOGO();
+            logo.status = status;
+            logo.width = width;
+            logo.height = height; 
+            logo.location = location;
 
-            data1.DATA = new byte[1800];
+            logo.DATA = new byte[1800];
 
-            System.Buffer.BlockCopy(data, 0, data1.DATA, 0, count);
+            System.Buffer.BlockCopy(data, 0, logo.DATA, 0, count);
             
 
-            IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data1));
-            Marshal.StructureToPtr(data1, ptr, false);
+            IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(logo));
+            Marshal.StructureToPtr(logo, ptr, false);
 
             AR_External_SendCommand(this.terminalNo, P_MERCHANT_LOGO, ptr, null, 0, 10000);
             return d_OK;
