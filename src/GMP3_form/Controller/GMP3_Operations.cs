@@ -814,20 +814,14 @@ namespace GMP3_form.Controller
             string res="";
             object receiptin = null;
             getCurrentDailyData(ref res, ref receiptin);
-            if(receiptin != null)
-            {
-                CURRENT_DAILY_DATA receipt = (GMP3_Operations.CURRENT_DAILY_DATA)receiptin;
-                Int32 x = receipt.z_no;
-                Int32 y = receipt.receipt_no;
-            }
-            else
+            if(receiptin == null)
             {
                 return d_NOK;
             }
 
             int aStatus = -1; int aItem_count = 0; int aTotal_loan = 0;
             res = "";
-            if (saleReceiptStatus(Convert.ToInt32(receiptId), ref aStatus, ref aItem_count, ref aTotal_loan, ref res) == Controller.GMP3_Operations.d_OK)
+            if (saleReceiptStatus(Convert.ToInt32(receiptId), ref aStatus, ref aItem_count, ref aTotal_loan, ref res) == d_OK)
             {
                 if (aStatus == 3 || aStatus == 4 || aStatus == 5 || aStatus == 6 /*started,numairceipt,cancelled,cancelledwithtax,ended*/)
                 {
@@ -1054,8 +1048,7 @@ namespace GMP3_form.Controller
             count = deviceList.Count;
             if (index < count)
             {
-                string res = deviceList.ElementAt(index);
-                return res;
+                return deviceList.ElementAt(index);
             }
             else
             {
@@ -1111,8 +1104,7 @@ namespace GMP3_form.Controller
             count = portList.Count;
             if (index < count)
             {
-                string res = portList.ElementAt(index);
-                return res;
+                return portList.ElementAt(index);
             }
             else
             {
@@ -1122,23 +1114,10 @@ namespace GMP3_form.Controller
  
         public int deleteDevice(string serialNo)
         {
-            int x = 0;
-
             try
             {
-                x = deviceList.FindIndex(z => z.CompareTo(serialNo) == 0);
-                deviceList.RemoveAt(x);
-
-
-                try
-                {
-                    return d_OK;
-                }
-                catch
-                {
-                    return d_NOK;
-                }
-
+                deviceList.RemoveAt(deviceList.FindIndex(z => z.CompareTo(serialNo) == 0));
+                return d_OK;
             }catch(ArgumentException)
             {
                 return d_NOK;
@@ -1203,8 +1182,7 @@ namespace GMP3_form.Controller
 
         public int CheckDevices(string deviceserialNo)
         {
-            int res = AR_External_GetDeviceStatus(deviceserialNo);
-            return res;
+            return AR_External_GetDeviceStatus(deviceserialNo);
         }
 
         public void setterminalno(string serialno)
@@ -1350,7 +1328,6 @@ namespace GMP3_form.Controller
             try
             {
                 var obj = JsonSerializer.DeserializeFromString<List<JsonObject>>(json);
-                JsonArrayObjects arr = JsonArrayObjects.Parse(json);
                 String str = parseString<string>(obj[0].Child("response"));
                 if (str == null)
                 {
@@ -1546,7 +1523,7 @@ namespace GMP3_form.Controller
                                 AR_EX_PROGRAM_VAT_TABLE data = new AR_EX_PROGRAM_VAT_TABLE();
                                 data.vatId = parseString<Int32>(obj[0].Child("vatId"));
                                 data.vatRate = parseString<Int32>(obj[0].Child("vatRate"));
-                                res = (Object)data;
+                                res = data;
                             }
                             break;
                         case G_SECTION_TABLE:
@@ -1557,7 +1534,7 @@ namespace GMP3_form.Controller
                                 data.price = parseString<Int32>(obj[0].Child("price"));
                                 data.vatId = parseString<Int32>(obj[0].Child("vatId"));
                                 data.limit = parseString<Int32>(obj[0].Child("limit"));
-                                res = (Object)data;
+                                res = data;
                             }
                             break;
                         case G_PLU_TABLE:
@@ -1568,7 +1545,7 @@ namespace GMP3_form.Controller
                                 data.price = parseString<Int32>(obj[0].Child("price"));
                                 data.sectionId = parseString<Int32>(obj[0].Child("sectionId"));
                                 data.BARCODE = Encoding.UTF8.GetBytes(parseString<String>(obj[0].Child("barcode")));
-                                res = (Object)data;
+                                res = data;
                             }
                             break;
                         case G_HEADER_TABLE:
@@ -1577,7 +1554,7 @@ namespace GMP3_form.Controller
                                 data.lineNo = parseString<Int32>(obj[0].Child("lineNo"));
                                 data.DESCR = Encoding.UTF8.GetBytes(parseString<String>(obj[0].Child("descr")));
                                 data.style = parseString<Int32>(obj[0].Child("style"));
-                                res = (Object)data;
+                                res = data;
                             }
                             break;
                         case G_ADJUSTMENT:
@@ -1586,7 +1563,7 @@ namespace GMP3_form.Controller
                                 data.DESCR = Encoding.UTF8.GetBytes(parseString<String>(obj[0].Child("descr")));
                                 data.type = parseString<Int32>(obj[0].Child("type"));
                                 data.value = parseString<Int32>(obj[0].Child("value"));
-                                res = (Object)data;
+                                res = data;
                             }
                             break;
                         case G_CURRENCY:
@@ -1595,14 +1572,14 @@ namespace GMP3_form.Controller
                                 data.currencyId = parseString<Int32>(obj[0].Child("currencyId"));
                                 data.DESCR = Encoding.UTF8.GetBytes(parseString<String>(obj[0].Child("descr")));
                                 data.rate = parseString<Int32>(obj[0].Child("rate"));
-                                res = (Object)data;
+                                res = data;
                             }
                             break;
                         case G_RECEIPT_LIMIT:
                             {
                                 AR_EX_PROGRAM_RECEIPT_LIMIT data = new AR_EX_PROGRAM_RECEIPT_LIMIT();
                                 data.limit = parseString<Int32>(obj[0].Child("limit"));
-                                res = (Object)data;
+                                res = data;
                             }
                             break;
                         case G_SETTINGS_CASHIER:
@@ -1612,7 +1589,7 @@ namespace GMP3_form.Controller
                                 data.DESCR = Encoding.UTF8.GetBytes(parseString<String>(obj[0].Child("descr")));
                                 data.password = Encoding.ASCII.GetBytes(parseString<String>(obj[0].Child("password")));
                                 data.status = parseString<Int32>(obj[0].Child("isactive"));
-                                res = (Object)data;
+                                res = data;
                             }
                             break;
                         case G_SETTINGS_DATETIME:
@@ -1620,7 +1597,7 @@ namespace GMP3_form.Controller
                                 AR_EX_SETTINGS_DATETIME data = new AR_EX_SETTINGS_DATETIME();
                                 data.date = parseString<Int32>(obj[0].Child("date"));
                                 data.time = parseString<Int32>(obj[0].Child("vatid"));
-                                res = (Object)data;
+                                res = data;
                             }
                             break;
                         case G_FISCAL_DATA:
@@ -1738,7 +1715,7 @@ namespace GMP3_form.Controller
                                             fiscaldata.advance_total = parseString<Int32>(obj[0].Child("advance total"));
                                             fiscaldata.tahsilat_total = parseString<Int32>(obj[0].Child("tahsilat total"));
 
-                                            res = (Object)fiscaldata;
+                                            res = fiscaldata;
 
                                         }
                                         break;
@@ -1747,7 +1724,7 @@ namespace GMP3_form.Controller
                                             CURRENT_RECEIPT_NUMBER_DATA currentreceiptno = new CURRENT_RECEIPT_NUMBER_DATA();
                                             currentreceiptno.index = parseString<Int32>(obj[0].Child("index"));
                                             currentreceiptno.value = parseString<Int32>(obj[0].Child("value"));
-                                            res = (Object)currentreceiptno;
+                                            res = currentreceiptno;
                                         }
                                         break;
                                     case O_CURRENT_Z_INDEX:
@@ -1755,7 +1732,7 @@ namespace GMP3_form.Controller
                                             CURRENT_Z_INDEX_DATA currentzno = new CURRENT_Z_INDEX_DATA();
                                             currentzno.index = parseString<Int32>(obj[0].Child("index"));
                                             currentzno.value = parseString<Int32>(obj[0].Child("value"));
-                                            res = (Object)currentzno;
+                                            res = currentzno;
                                         }
                                         break;
                                     case O_EJ_DETAILS:
@@ -1779,7 +1756,7 @@ namespace GMP3_form.Controller
                                             ejdetails.last_sale_date = parseString<Int32>(obj[0].Child("lastSale date"));
                                             ejdetails.last_sale_time = parseString<Int32>(obj[0].Child("lastSale time"));
 
-                                            res = (Object)ejdetails;      
+                                            res = ejdetails;      
                                         }
                                         break;
                                     case O_EJ_LINE:
@@ -1790,7 +1767,7 @@ namespace GMP3_form.Controller
                                             ejline.style = parseString<Int32>(obj[0].Child("style"));
                                             ejline.line_String = parseString<String>(obj[0].Child("line string"));
 
-                                            res = (Object)ejline;
+                                            res = ejline;
                                         }
                                         break;
                                     case O_EJ_QUERY:
@@ -1800,7 +1777,7 @@ namespace GMP3_form.Controller
                                             ejquery.begin_line_no = parseString<Int32>(obj[0].Child("begin line no"));
                                             ejquery.end_line_no = parseString<Int32>(obj[0].Child("end line no"));
 
-                                            res = (Object)ejquery;
+                                            res = ejquery;
                                         }
                                         break;
                                     case O_OLD_DAILY_RESULT:
@@ -1816,7 +1793,7 @@ namespace GMP3_form.Controller
                                             oldresult.cumulative_total = parseString<Int32>(obj[0].Child("cumulative total"));
                                             oldresult.cumulative_vat = parseString<Int32>(obj[0].Child("cumulative vat"));
 
-                                            res = (Object)oldresult;
+                                            res = oldresult;
                                         }
                                         break;
                                     case O_PLU_SALE_RECORD:
@@ -1827,7 +1804,7 @@ namespace GMP3_form.Controller
                                             salerecord.quantity = parseString<Int32>(obj[0].Child("qty"));
                                             salerecord.amount = parseString<Int32>(obj[0].Child("amount"));
 
-                                            res = (Object)salerecord;
+                                            res = salerecord;
                                         }
                                         break;
                                     case O_ACTIVE_CASHIER:
@@ -1836,7 +1813,7 @@ namespace GMP3_form.Controller
                                             activecashier.index = parseString<Int32>(obj[0].Child("index"));
                                             activecashier.value = parseString<Int32>(obj[0].Child("value"));
 
-                                            res = (Object)activecashier;
+                                            res = activecashier;
                                         }
                                         break;
                                     default:
@@ -2158,7 +2135,6 @@ namespace GMP3_form.Controller
 
         public Int32 printReceiptItemsMethod(Int32 item_count, List<Item> items,ref string errorcode)
         {
-            Item it = new Item("", 0, 0, 0, 0, "",0);
             AR_EX_PRINT_RECEIPT_ITEMS data = new AR_EX_PRINT_RECEIPT_ITEMS();
             data.items = new AR_EX_PRINT_RECEIPT_ITEM[30];
             data.items.Initialize();
@@ -2168,7 +2144,7 @@ namespace GMP3_form.Controller
                 data.items[x].DESCR = new byte[24];
                 Encoding.UTF8.GetBytes(items[x].nameOfItem).CopyTo(data.items[x].DESCR, 0);
                 data.items[x].plu = items[x].PluId;
-                data.items[x].price = (Int32)(Convert.ToInt32(items[x].Price * 100));
+                data.items[x].price = Convert.ToInt32(items[x].Price * 100);
                 data.items[x].qty = Convert.ToInt32(items[x].Quantity * 10000);
                 data.items[x].section = items[x].SectionId;
             }
@@ -2696,8 +2672,6 @@ namespace GMP3_form.Controller
         public Int32 getReceiptLimit(ref Int32 limit,ref string errorcode)
         {
 
-            IntPtr ptr = System.IntPtr.Zero;
-
             StringBuilder buf = new StringBuilder(10000);
             AR_External_SendCommand(this.terminalNo, G_RECEIPT_LIMIT, System.IntPtr.Zero, buf, 10000, 10000);
             if (buf.Length == 0)
@@ -2778,15 +2752,11 @@ namespace GMP3_form.Controller
         public void getSettingsDateTime()
         {
 
-            IntPtr ptr = System.IntPtr.Zero;
-
             StringBuilder buf = new StringBuilder(10000);
             AR_External_SendCommand(this.terminalNo, G_SETTINGS_DATETIME, System.IntPtr.Zero, buf, 10000, 10000);
         }
         public Int32 getSoftwareVersion( ref string version, ref string descr)
         {
-
-            IntPtr ptr = System.IntPtr.Zero;
 
             StringBuilder buf = new StringBuilder(10000);
             AR_External_SendCommand(this.terminalNo, G_SOFTWARE_VERSION, System.IntPtr.Zero, buf, 10000, 10000);
@@ -3036,13 +3006,11 @@ namespace GMP3_form.Controller
             Marshal.FreeHGlobal(ptr);
 
             object receipt = null;
-            String x = "";
 
             if (ParseJsonString(buf.ToString(), G_FISCAL_DATA, O_ACTIVE_CASHIER, ref receipt) == d_OK)
             {
                 ACTIVE_CASHIER y = (ACTIVE_CASHIER)receipt;
-                x = Convert.ToString(y.value);
-                res = x;
+                res = Convert.ToString(y.value);
                 return d_OK;
             }
             return d_NOK;
