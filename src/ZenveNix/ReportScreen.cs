@@ -17,7 +17,7 @@
 			void zDailyReporButton_Click(object sender, EventArgs e)
 			{
 				String reportResult = "";
-				if (controller.printZReportMethod(ref reportResult) != 0)
+				if (controller.printZReportMethod(ref reportResult) != GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					MessageBox.Show(reportResult);
 				}
@@ -27,7 +27,7 @@
 			{
 				String reportResult = "";
 				int rVal = controller.printReportMethod(0x03, 1, 100,0,0, ref reportResult);
-				if (rVal != 0)
+				if (rVal != GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					MessageBox.Show(reportResult);
 				}
@@ -39,7 +39,7 @@
 				{
 					String reportResult = "";
 					int rVal = controller.printReportMethod(0x03, Convert.ToInt32(firstPLUZ.Text), Convert.ToInt32(lastPLUZ.Text),0,0, ref reportResult);
-					if (rVal != 0)
+					if (rVal != GMP3_form.Controller.GMP3_Operations.d_OK)
 					{
 						MessageBox.Show(reportResult);
 					}
@@ -54,7 +54,7 @@
 			{
 				String reportResult = "";
 				int rVal = controller.printReportMethod(0x01,0,0,0,0, ref reportResult);
-				if (rVal == -1)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 				{
 					MessageBox.Show(reportResult);
 				}
@@ -64,7 +64,7 @@
 			{
 				String reportResult = "";
 				int rVal = controller.printReportMethod(0x02, 1,100,0,0, ref reportResult);
-				if (rVal == -1)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 				{
 					MessageBox.Show(reportResult);
 				}
@@ -76,7 +76,7 @@
 				{
 					String reportResult = "";
 					int rVal = controller.printReportMethod(0x02, Convert.ToInt32(firstPLUX.Text), Convert.ToInt32(lastPLUX.Text),0,0, ref reportResult);
-					if (rVal == -1)
+					if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 					{
 						MessageBox.Show(reportResult);
 					}
@@ -101,7 +101,7 @@
 					return;
 				}
 				int rVal = controller.getPluSaleRecord(pluNo, ref pluOut);
-				if (rVal == 0)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					xReportTextField.Text = pluOut;
 				}
@@ -116,7 +116,7 @@
 				return;
 				}
 				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ.Text), ref pluOut);
-				if (rVal == 0)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					FiscalView.Text = pluOut;
 				}
@@ -131,7 +131,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 				return;
 				}
 				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ2.Text), ref pluOut);
-				if (rVal == 0)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					FiscalView.Text = pluOut;
 				}
@@ -142,7 +142,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 				String output = "";
 				Object obj = null;
 				int rVal = controller.getCurrentDailyData(ref output, ref obj);
-				if (rVal == 0)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					FiscalView.Text = output;
 				}
@@ -152,7 +152,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 			{
 				String output = "";
 				int rVal = controller.printFiscalMemoryReport(0x03, 0, 0, ref output);
-				if (rVal == -1)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 				{
 					MessageBox.Show(output);
 				}
@@ -162,7 +162,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 			{
 				String output = "";
 				int rVal = controller.printFiscalMemoryReport(0x04, 0, 0, ref output);
-				if (rVal == -1)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 				{
 					MessageBox.Show(output);
 				}
@@ -189,7 +189,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 					lastPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
 					string reportResult = "";
 					int rVal = controller.printFiscalMemoryReport(0x02, firstPrm, lastPrm, ref reportResult);
-					if (rVal == -1)
+					if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 					{
 						MessageBox.Show(reportResult);
 					}
@@ -206,7 +206,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 				{
 					String reportResult = "";
 					int rVal = controller.printFiscalMemoryReport(0x01, Convert.ToInt32(firstZFiscal.Text), Convert.ToInt32(lastZFiscal.Text), ref reportResult);
-					if (rVal == -1)
+					if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 					{
 						MessageBox.Show(reportResult);
 					}
@@ -241,7 +241,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 					int firstTime = ejfirsttime.Value.Hour * 100 + ejfirsttime.Value.Minute;
 					int lastTime = ejlasttime.Value.Hour * 100 + ejlasttime.Value.Minute;
 					int rVal = controller.printEJReport(0x03, receiptType, firstPrm, lastPrm, firstTime, lastTime, ref reportResult);
-					if (rVal == -1)
+					if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 					{
 						MessageBox.Show(reportResult);
 					}
@@ -277,7 +277,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 					int range1 = 0;
 					int range2 = 0;
 					int rVal = controller.getEjQuery(firstPrm, lastPrm, firstTime, lastTime, ref range1, ref range2);
-					if (rVal == 0)
+					if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 					{
 						EJView.Text = "";
 						for (int i = range1; i < range2; i++)
@@ -300,7 +300,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 					int receiptType = receiptTypeBox.SelectedIndex + 1;
 					String reportResult = "";
 					int rVal = controller.printEJReport(0x02, receiptType, Convert.ToInt32(firstZEj.Text), Convert.ToInt32(lastZEJ.Text), Convert.ToInt32(firstReceiptNoEJ.Text), Convert.ToInt32(lastREceipNOEJ.Text), ref reportResult);
-					if (rVal == -1)
+					if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 					{
 						MessageBox.Show(reportResult);
 					}
@@ -320,7 +320,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 					int range2 = 0;
 					EJView.Text = "";
 					int rVal = controller.getEjQuery(Convert.ToInt32(firstZEj.Text), Convert.ToInt32(lastZEJ.Text), Convert.ToInt32(firstReceiptNoEJ.Text), Convert.ToInt32(lastREceipNOEJ.Text), ref range1, ref range2);
-					if (rVal == 0)
+					if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 					{
 						for (int i = range1; i < range2; i++)
 						{
@@ -378,7 +378,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 			{
 				String reportOutput = "";
 				int rVal = controller.printEJReport(0x01, 1, 0, 0, 0, 0, ref reportOutput);
-				if (rVal == -1)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 				{
 					MessageBox.Show(reportOutput);
 				}
@@ -411,7 +411,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 				return;
 				}
 				int rVal = controller.getOldDailyResult(Convert.ToInt32(fiscalMemZ.Text), ref pluOut);
-				if (rVal == 0)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					FiscalView.Text = pluOut;
 				}
@@ -426,7 +426,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 				return;
 				}
 				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ2.Text), ref pluOut);
-				if (rVal == 0)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					FiscalView.Text = pluOut;
 				}
@@ -437,7 +437,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 				String output = "";
 				Object obj = null;
 				int rVal = controller.getCurrentDailyData(ref output, ref obj);
-				if (rVal == 0)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					FiscalView.Text = output;
 				}
@@ -447,7 +447,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 			{
 				String output = "";
 				int rVal = controller.printFiscalMemoryReport(0x03, 0, 0, ref output);
-				if (rVal == -1)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 				{
 					MessageBox.Show(output);
 				}
@@ -457,7 +457,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 			{
 				String output = "";
 				int rVal = controller.printFiscalMemoryReport(0x04, 0, 0, ref output);
-				if (rVal == -1)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 				{
 					MessageBox.Show(output);
 				}
@@ -484,7 +484,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 					lastPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
 					string reportResult = "";
 					int rVal = controller.printFiscalMemoryReport(0x02, firstPrm, lastPrm, ref reportResult);
-					if (rVal == -1)
+					if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 					{
 						MessageBox.Show(reportResult);
 					}
@@ -500,7 +500,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 					{
 						String reportResult = "";
 						int rVal = controller.printFiscalMemoryReport(0x01, Convert.ToInt32(firstZFiscal.Text), Convert.ToInt32(lastZFiscal.Text), ref reportResult);
-						if (rVal == -1)
+						if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 						{
 							MessageBox.Show(reportResult);
 						}

@@ -49,11 +49,11 @@
 			// Shows the device's errorcode when a call fails.
 			internal static bool succeeded(int rVal, string error)
 			{
-				if (rVal != 0)
+				if (rVal != GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					MessageBox.Show(error);
 				}
-				return rVal == 0;
+				return rVal == GMP3_form.Controller.GMP3_Operations.d_OK;
 			}
 
 			void connectButton_Click(object sender, EventArgs e)
@@ -186,7 +186,7 @@
 				int status = 0;
 				int count = 0;
 				int total = 0;
-				if (controller.saleReceiptStatus(receiptId, ref status, ref count, ref total, ref error) == 0)
+				if (controller.saleReceiptStatus(receiptId, ref status, ref count, ref total, ref error) == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					totalLabel.Text = title + " : " + (total / 100.0).ToString("0.00") + " TL";
 				}
@@ -273,7 +273,7 @@
 				}
 				int type = paymentTypeBox.SelectedIndex + 1;
 				int rVal = controller.paymentItem(type, amount, type >= 5 ? 1 : 0, receiptId, ref error);
-				if (rVal == 0)
+				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					receiptEnded("Fiş kapandı.");
 				}
@@ -300,7 +300,7 @@
 			void detailsButton_Click(object sender, EventArgs e)
 			{
 				string text = "";
-				if (controller.saleReceiptDetailsMethod(receiptId != 0 ? receiptId : lastReceiptId, 0, ref text) != 0)
+				if (controller.saleReceiptDetailsMethod(receiptId != 0 ? receiptId : lastReceiptId, 0, ref text) != GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					MessageBox.Show("Fiş detayı alınamadı.");
 					return;

@@ -826,7 +826,7 @@ namespace GMP3_form.Controller
                 if (aStatus == 3 || aStatus == 4 || aStatus == 5 || aStatus == 6 /*started,numairceipt,cancelled,cancelledwithtax,ended*/)
                 {
                     receiptin = null;
-                    if (saleReceiptDetailsMethod(Convert.ToInt32(receiptId),ref receiptin) == 0)
+                    if (saleReceiptDetailsMethod(Convert.ToInt32(receiptId),ref receiptin) == d_OK)
                     {
                         GMP3_Operations.SALE_RECEIPT_DETAILS_DATA details = (GMP3_Operations.SALE_RECEIPT_DETAILS_DATA)receiptin;
                         for (int i = 0; i < details.itemcount; i++)
@@ -2172,7 +2172,7 @@ namespace GMP3_form.Controller
             {
                 saveReceiptItem(item);
             }
-            return 0;
+            return d_OK;
         }
 
         internal Int32 printReportMethod(Int32 type, Int32 param1, Int32 param2, Int32 param3, Int32 param4,ref string errorcode)
