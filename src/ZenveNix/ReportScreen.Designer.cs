@@ -44,7 +44,7 @@
 			private System.Windows.Forms.TextBox firstPLUZ;
 			private System.Windows.Forms.Button zBtwPluButton;
 			private System.Windows.Forms.Button zAllPluButton;
-			private System.Windows.Forms.Button zDailyReporButton;
+			private System.Windows.Forms.Button zDailyReportButton;
 			private System.Windows.Forms.Label label;
 			private System.Windows.Forms.TextBox fiscalMemZ;
 			
@@ -86,7 +86,7 @@
 			private System.Windows.Forms.DateTimePicker ejfirstdate;
 
 			private GMP3_form.Controller.GMP3_Operations controller;
-			private System.Windows.Forms.TextBox lastREceipNOEJ;
+			private System.Windows.Forms.TextBox lastReceiptNoEJ;
 			private System.Windows.Forms.TextBox lastZEJ;
 			private System.Windows.Forms.Button ZNoReceiptNoEJShow;
 			private System.Windows.Forms.Button ZNoReceiptNoEJPrint;
@@ -124,7 +124,7 @@
 				this.ejReportPanel = new System.Windows.Forms.Panel();
 				this.ZNoReceiptNoEJShow = new System.Windows.Forms.Button();
 				this.ZNoReceiptNoEJPrint = new System.Windows.Forms.Button();
-				this.lastREceipNOEJ = new System.Windows.Forms.TextBox();
+				this.lastReceiptNoEJ = new System.Windows.Forms.TextBox();
 				this.lastZEJ = new System.Windows.Forms.TextBox();
 				this.firstReceiptNoEJ = new System.Windows.Forms.TextBox();
 				this.firstZEj = new System.Windows.Forms.TextBox();
@@ -166,7 +166,7 @@
 				this.firstPLUZ = new System.Windows.Forms.TextBox();
 				this.zBtwPluButton = new System.Windows.Forms.Button();
 				this.zAllPluButton = new System.Windows.Forms.Button();
-				this.zDailyReporButton = new System.Windows.Forms.Button();
+				this.zDailyReportButton = new System.Windows.Forms.Button();
 				this.panel1.SuspendLayout();
 				this.FiscalReportPanel.SuspendLayout();
 				this.ejReportPanel.SuspendLayout();
@@ -470,7 +470,7 @@
 				// 
 				this.ejReportPanel.Controls.Add(this.ZNoReceiptNoEJShow);
 				this.ejReportPanel.Controls.Add(this.ZNoReceiptNoEJPrint);
-				this.ejReportPanel.Controls.Add(this.lastREceipNOEJ);
+				this.ejReportPanel.Controls.Add(this.lastReceiptNoEJ);
 				this.ejReportPanel.Controls.Add(this.lastZEJ);
 				this.ejReportPanel.Controls.Add(this.firstReceiptNoEJ);
 				this.ejReportPanel.Controls.Add(this.firstZEj);
@@ -525,13 +525,13 @@
 				this.ZNoReceiptNoEJPrint.UseVisualStyleBackColor = true;
 				this.ZNoReceiptNoEJPrint.Click += new System.EventHandler(this.ZNoReceiptNoEJPrint_Click);
 				// 
-				// lastREceipNOEJ
+				// lastReceiptNoEJ
 				// 
-				this.lastREceipNOEJ.Font = new System.Drawing.Font("Calibri", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-				this.lastREceipNOEJ.Location = new System.Drawing.Point(196, 486);
-				this.lastREceipNOEJ.Name = "lastREceipNOEJ";
-				this.lastREceipNOEJ.Size = new System.Drawing.Size(155, 23);
-				this.lastREceipNOEJ.TabIndex = 53;
+				this.lastReceiptNoEJ.Font = new System.Drawing.Font("Calibri", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+				this.lastReceiptNoEJ.Location = new System.Drawing.Point(196, 486);
+				this.lastReceiptNoEJ.Name = "lastReceiptNoEJ";
+				this.lastReceiptNoEJ.Size = new System.Drawing.Size(155, 23);
+				this.lastReceiptNoEJ.TabIndex = 53;
 				// 
 				// lastZEJ
 				// 
@@ -815,7 +815,7 @@
 				this.XReportShowButton.TabIndex = 12;
 				this.XReportShowButton.Text = "IKI PLU ARASI GÖSTER";
 				this.XReportShowButton.UseVisualStyleBackColor = true;
-				this.XReportShowButton.Click += new System.EventHandler(this.button1_Click);
+				this.XReportShowButton.Click += new System.EventHandler(this.XReportShowButton_Click);
 				// 
 				// label3
 				// 
@@ -897,7 +897,7 @@
 				this.ZReportPanel.Controls.Add(this.firstPLUZ);
 				this.ZReportPanel.Controls.Add(this.zBtwPluButton);
 				this.ZReportPanel.Controls.Add(this.zAllPluButton);
-				this.ZReportPanel.Controls.Add(this.zDailyReporButton);
+				this.ZReportPanel.Controls.Add(this.zDailyReportButton);
 				this.ZReportPanel.Font = new System.Drawing.Font("Calibri", 7.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
 				this.ZReportPanel.Location = new System.Drawing.Point(5, 51);
 				this.ZReportPanel.Name = "ZReportPanel";
@@ -964,17 +964,17 @@
 				this.zAllPluButton.UseVisualStyleBackColor = true;
 				this.zAllPluButton.Click += new System.EventHandler(this.zAllPluButton_Click);
 				// 
-				// zDailyReporButton
+				// zDailyReportButton
 				// 
-				this.zDailyReporButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
-				this.zDailyReporButton.Font = new System.Drawing.Font("Calibri", 7.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
-				this.zDailyReporButton.Location = new System.Drawing.Point(114, 21);
-				this.zDailyReporButton.Name = "zDailyReporButton";
-				this.zDailyReporButton.Size = new System.Drawing.Size(342, 55);
-				this.zDailyReporButton.TabIndex = 0;
-				this.zDailyReporButton.Text = "Z GUNLUK RAPOR YAZDIR";
-				this.zDailyReporButton.UseVisualStyleBackColor = true;
-				this.zDailyReporButton.Click += new System.EventHandler(this.zDailyReporButton_Click);
+				this.zDailyReportButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
+				this.zDailyReportButton.Font = new System.Drawing.Font("Calibri", 7.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
+				this.zDailyReportButton.Location = new System.Drawing.Point(114, 21);
+				this.zDailyReportButton.Name = "zDailyReportButton";
+				this.zDailyReportButton.Size = new System.Drawing.Size(342, 55);
+				this.zDailyReportButton.TabIndex = 0;
+				this.zDailyReportButton.Text = "Z GUNLUK RAPOR YAZDIR";
+				this.zDailyReportButton.UseVisualStyleBackColor = true;
+				this.zDailyReportButton.Click += new System.EventHandler(this.zDailyReportButton_Click);
 				// 
 				// ReportScreen
 				// 

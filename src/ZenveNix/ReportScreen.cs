@@ -14,7 +14,7 @@
 				controller = GMP3_form.Controller.GMP3_Operations.Instance;
 			}
 			
-			void zDailyReporButton_Click(object sender, EventArgs e)
+			void zDailyReportButton_Click(object sender, EventArgs e)
 			{
 				String reportResult = "";
 				if (controller.printZReportMethod(ref reportResult) != GMP3_form.Controller.GMP3_Operations.d_OK)
@@ -87,7 +87,7 @@
 				}
 			}
 			
-			void button1_Click(object sender, EventArgs e)
+			void XReportShowButton_Click(object sender, EventArgs e)
 			{
 				String pluOut = "";
 				int pluNo = -1;
@@ -109,31 +109,31 @@
 
 			void fiscalReportShowButton_Click(object sender, EventArgs e)
 			{
-				String pluOut = "";
+				String output = "";
 				if(fiscalMemZ.Text.CompareTo("")==0)
 				{
 					MessageBox.Show("Z No girin.");
 				return;
 				}
-				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ.Text), ref pluOut);
+				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ.Text), ref output);
 				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
-					FiscalView.Text = pluOut;
+					FiscalView.Text = output;
 				}
 			}
 			
 			void oldDailyDataShowButton_Click(object sender, EventArgs e)
 			{
-				String pluOut = "";
+				String output = "";
 if(fiscalMemZ2.Text.CompareTo("")==0)
 				{
 					MessageBox.Show("Z No girin.");
 				return;
 				}
-				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ2.Text), ref pluOut);
+				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ2.Text), ref output);
 				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
-					FiscalView.Text = pluOut;
+					FiscalView.Text = output;
 				}
 			}
 			
@@ -299,7 +299,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 				{
 					int receiptType = receiptTypeBox.SelectedIndex + 1;
 					String reportResult = "";
-					int rVal = controller.printEJReport(0x02, receiptType, Convert.ToInt32(firstZEj.Text), Convert.ToInt32(lastZEJ.Text), Convert.ToInt32(firstReceiptNoEJ.Text), Convert.ToInt32(lastREceipNOEJ.Text), ref reportResult);
+					int rVal = controller.printEJReport(0x02, receiptType, Convert.ToInt32(firstZEj.Text), Convert.ToInt32(lastZEJ.Text), Convert.ToInt32(firstReceiptNoEJ.Text), Convert.ToInt32(lastReceiptNoEJ.Text), ref reportResult);
 					if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 					{
 						MessageBox.Show(reportResult);
@@ -319,7 +319,7 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 					int range1 = 0;
 					int range2 = 0;
 					EJView.Text = "";
-					int rVal = controller.getEjQuery(Convert.ToInt32(firstZEj.Text), Convert.ToInt32(lastZEJ.Text), Convert.ToInt32(firstReceiptNoEJ.Text), Convert.ToInt32(lastREceipNOEJ.Text), ref range1, ref range2);
+					int rVal = controller.getEjQuery(Convert.ToInt32(firstZEj.Text), Convert.ToInt32(lastZEJ.Text), Convert.ToInt32(firstReceiptNoEJ.Text), Convert.ToInt32(lastReceiptNoEJ.Text), ref range1, ref range2);
 					if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 					{
 						for (int i = range1; i < range2; i++)
@@ -404,31 +404,31 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 			
 			void fiscalReportShowButton_Click_1(object sender, EventArgs e)
 			{
-				String pluOut = "";
+				String output = "";
 				if(fiscalMemZ.Text.CompareTo("")==0)
 				{
 					MessageBox.Show("Z No girin.");
 				return;
 				}
-				int rVal = controller.getOldDailyResult(Convert.ToInt32(fiscalMemZ.Text), ref pluOut);
+				int rVal = controller.getOldDailyResult(Convert.ToInt32(fiscalMemZ.Text), ref output);
 				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
-					FiscalView.Text = pluOut;
+					FiscalView.Text = output;
 				}
 			}
 			
 			void oldDailyDataShowButton_Click_1(object sender, EventArgs e)
 			{
-				String pluOut = "";
+				String output = "";
 				if(fiscalMemZ2.Text.CompareTo("")==0)
 				{
 					MessageBox.Show("Z No girin.");
 				return;
 				}
-				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ2.Text), ref pluOut);
+				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ2.Text), ref output);
 				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
-					FiscalView.Text = pluOut;
+					FiscalView.Text = output;
 				}
 			}
 			

@@ -28,7 +28,7 @@ namespace ZenveNix.Tests
                 Find<TextBox>(window, "firstPLUZ").Text = "5";
                 Find<TextBox>(window, "lastPLUZ").Text = "6";
                 Click(window, "zBtwPluButton");
-                Click(window, "zDailyReporButton");
+                Click(window, "zDailyReportButton");
             }
             string paper = Paper;
             Assert.Contains("Z PLU RAPORU 1 - 100\nPLU 5 ELMA             2,000 *5,00", paper);
@@ -139,7 +139,7 @@ namespace ZenveNix.Tests
                 Find<TextBox>(window, "firstZEj").Text = "1";
                 Find<TextBox>(window, "lastZEJ").Text = "1";
                 Find<TextBox>(window, "firstReceiptNoEJ").Text = "0";
-                Find<TextBox>(window, "lastREceipNOEJ").Text = "9";
+                Find<TextBox>(window, "lastReceiptNoEJ").Text = "9";
                 foreach (int type in new[] { 0, 1, 2 })
                 {
                     Find<ComboBox>(window, "receiptTypeBox").SelectedIndex = type;
