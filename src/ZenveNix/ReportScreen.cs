@@ -172,21 +172,8 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 			{
 				try
 				{
-					int firstDay = 0;
-					int firstMonth = 0;
-					int firstYear = 0;
-					int firstPrm = 0;
-					int lastPrm = 0;
-					firstDay = fiscalStartDate.Value.Day;
-					firstMonth = fiscalStartDate.Value.Month;
-					firstYear = fiscalStartDate.Value.Year;
-					firstYear = firstYear % 1000;
-					firstPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
-					firstDay = fiscalEndDate.Value.Day;
-					firstMonth = fiscalEndDate.Value.Month;
-					firstYear = fiscalEndDate.Value.Year;
-					firstYear = firstYear % 1000;
-					lastPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
+					int firstPrm = fiscalStartDate.Value.Day * 10000 + fiscalStartDate.Value.Month * 100 + fiscalStartDate.Value.Year % 1000;
+					int lastPrm = fiscalEndDate.Value.Day * 10000 + fiscalEndDate.Value.Month * 100 + fiscalEndDate.Value.Year % 1000;
 					string reportResult = "";
 					int rVal = controller.printFiscalMemoryReport(0x02, firstPrm, lastPrm, ref reportResult);
 					if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
@@ -221,21 +208,8 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 			{
 				try
 				{
-					int firstDay = 0;
-					int firstMonth = 0;
-					int firstYear = 0;
-					int firstPrm = 0;
-					int lastPrm = 0;
-					firstDay = ejfirstdate.Value.Day;
-					firstMonth = ejfirstdate.Value.Month;
-					firstYear = ejfirstdate.Value.Year;
-					firstYear = firstYear % 1000;
-					firstPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
-					firstDay = ejlastdate.Value.Day;
-					firstMonth = ejlastdate.Value.Month;
-					firstYear = ejlastdate.Value.Year;
-					firstYear = firstYear % 1000;
-					lastPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
+					int firstPrm = ejfirstdate.Value.Day * 10000 + ejfirstdate.Value.Month * 100 + ejfirstdate.Value.Year % 1000;
+					int lastPrm = ejlastdate.Value.Day * 10000 + ejlastdate.Value.Month * 100 + ejlastdate.Value.Year % 1000;
 					int receiptType = ReceiptTypeSelect.SelectedIndex + 1;
 					String reportResult = "";
 					int firstTime = ejfirsttime.Value.Hour * 100 + ejfirsttime.Value.Minute;
@@ -256,21 +230,8 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 			{
 				try
 				{
-					int firstDay = 0;
-					int firstMonth = 0;
-					int firstYear = 0;
-					int firstPrm = 0;
-					int lastPrm = 0;
-					firstDay = ejfirstdate.Value.Day;
-					firstMonth = ejfirstdate.Value.Month;
-					firstYear = ejfirstdate.Value.Year;
-					firstYear = firstYear % 1000;
-					firstPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
-					firstDay = ejlastdate.Value.Day;
-					firstMonth = ejlastdate.Value.Month;
-					firstYear = ejlastdate.Value.Year;
-					firstYear = firstYear % 1000;
-					lastPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
+					int firstPrm = ejfirstdate.Value.Day * 10000 + ejfirstdate.Value.Month * 100 + ejfirstdate.Value.Year % 1000;
+					int lastPrm = ejlastdate.Value.Day * 10000 + ejlastdate.Value.Month * 100 + ejlastdate.Value.Year % 1000;
 					int receiptType = ReceiptTypeSelect.SelectedIndex + 1;
 					int firstTime = ejfirsttime.Value.Hour * 100 + ejfirsttime.Value.Minute;
 					int lastTime = ejlasttime.Value.Hour * 100 + ejlasttime.Value.Minute;
@@ -467,21 +428,8 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 			{
 				try
 				{
-					int firstDay = 0;
-					int firstMonth = 0;
-					int firstYear = 0;
-					int firstPrm = 0;
-					int lastPrm = 0;
-					firstDay = fiscalStartDate.Value.Day;
-					firstMonth = fiscalStartDate.Value.Month;
-					firstYear = fiscalStartDate.Value.Year;
-					firstYear = firstYear % 1000;
-					firstPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
-					firstDay = fiscalEndDate.Value.Day;
-					firstMonth = fiscalEndDate.Value.Month;
-					firstYear = fiscalEndDate.Value.Year;
-					firstYear = firstYear % 1000;
-					lastPrm = firstDay * 10000 + firstMonth * 100 + firstYear;
+					int firstPrm = fiscalStartDate.Value.Day * 10000 + fiscalStartDate.Value.Month * 100 + fiscalStartDate.Value.Year % 1000;
+					int lastPrm = fiscalEndDate.Value.Day * 10000 + fiscalEndDate.Value.Month * 100 + fiscalEndDate.Value.Year % 1000;
 					string reportResult = "";
 					int rVal = controller.printFiscalMemoryReport(0x02, firstPrm, lastPrm, ref reportResult);
 					if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
