@@ -447,7 +447,7 @@
 					MessageBox.Show("BMP dosyası seçin.");
 					return;
 				}
-				int rVal = controller.convertToBmp(ref picture, ref printable, ref width, ref height, ref size);
+				int rVal = controller.convertBmpToData(ref picture, ref printable, ref width, ref height, ref size);
 				if (rVal == GMP3_form.Controller.GMP3_Operations.d_NOK)
 				{
 					return;

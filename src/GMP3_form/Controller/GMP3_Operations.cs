@@ -1004,7 +1004,7 @@ namespace GMP3_form.Controller
 
         }
 
-        public int updateDevicesFile()
+        public int updateDevicesString()
         {
 
             try
@@ -1061,7 +1061,7 @@ namespace GMP3_form.Controller
             if(index < deviceList.Count)
             {
                 deviceList.RemoveAt(index);
-                updateDevicesFile();
+                updateDevicesString();
                 return d_OK;
             }
         
@@ -1073,7 +1073,7 @@ namespace GMP3_form.Controller
             if (index < portList.Count)
             {
                 portList.RemoveAt(index);
-                updatePortsFile();
+                updatePortsString();
                 return d_OK;
             }
 
@@ -1081,7 +1081,7 @@ namespace GMP3_form.Controller
         }
 
 
-        public int updatePortsFile()
+        public int updatePortsString()
         {
 
             try
@@ -1129,7 +1129,7 @@ namespace GMP3_form.Controller
         {
             string devices;
 
-            ProgressCallback f = (string from, string str) =>
+            ProgressCallback progress = (string from, string str) =>
             {
                 Console.WriteLine("Progress from " + from + " str " + str);
             };        
@@ -1166,7 +1166,7 @@ namespace GMP3_form.Controller
             devices = devicesString + "]" + portsString + "] }";
             Console.WriteLine(devices);
             AR_External_OpenConnection();
-            AR_External_SetCallBack(f, onreadycallback_f);
+            AR_External_SetCallBack(progress, onreadycallback_f);
             var res = AR_External_RegisterDevices(devices);
             if (res != 0)
             {
@@ -3754,7 +3754,7 @@ namespace GMP3_form.Controller
             return d_OK;
         }
 
-        public Int32 convertToBmp(ref byte[] originalPic, ref byte[] printablePic, ref ushort xSize, ref ushort ySize,ref ulong totalSize)
+        public Int32 convertBmpToData(ref byte[] originalPic, ref byte[] printablePic, ref ushort xSize, ref ushort ySize,ref ulong totalSize)
         {
             byte[] outBuffer = new byte[originalPic.Length];
 
