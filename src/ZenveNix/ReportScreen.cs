@@ -110,12 +110,13 @@
 			void fiscalReportShowButton_Click(object sender, EventArgs e)
 			{
 				String output = "";
-				if(fiscalMemZ.Text.CompareTo("")==0)
+				int zNo;
+				if(!Int32.TryParse(fiscalMemZ.Text, out zNo))
 				{
 					MessageBox.Show("Z No girin.");
 				return;
 				}
-				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ.Text), ref output);
+				int rVal = controller.getOldDailyData(zNo, ref output);
 				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					FiscalView.Text = output;
@@ -125,12 +126,13 @@
 			void oldDailyDataShowButton_Click(object sender, EventArgs e)
 			{
 				String output = "";
-if(fiscalMemZ2.Text.CompareTo("")==0)
+				int zNo;
+if(!Int32.TryParse(fiscalMemZ2.Text, out zNo))
 				{
 					MessageBox.Show("Z No girin.");
 				return;
 				}
-				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ2.Text), ref output);
+				int rVal = controller.getOldDailyData(zNo, ref output);
 				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					FiscalView.Text = output;
@@ -366,12 +368,13 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 			void fiscalReportShowButton_Click_1(object sender, EventArgs e)
 			{
 				String output = "";
-				if(fiscalMemZ.Text.CompareTo("")==0)
+				int zNo;
+				if(!Int32.TryParse(fiscalMemZ.Text, out zNo))
 				{
 					MessageBox.Show("Z No girin.");
 				return;
 				}
-				int rVal = controller.getOldDailyResult(Convert.ToInt32(fiscalMemZ.Text), ref output);
+				int rVal = controller.getOldDailyResult(zNo, ref output);
 				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					FiscalView.Text = output;
@@ -381,12 +384,13 @@ if(fiscalMemZ2.Text.CompareTo("")==0)
 			void oldDailyDataShowButton_Click_1(object sender, EventArgs e)
 			{
 				String output = "";
-				if(fiscalMemZ2.Text.CompareTo("")==0)
+				int zNo;
+				if(!Int32.TryParse(fiscalMemZ2.Text, out zNo))
 				{
 					MessageBox.Show("Z No girin.");
 				return;
 				}
-				int rVal = controller.getOldDailyData(Convert.ToInt32(fiscalMemZ2.Text), ref output);
+				int rVal = controller.getOldDailyData(zNo, ref output);
 				if (rVal == GMP3_form.Controller.GMP3_Operations.d_OK)
 				{
 					FiscalView.Text = output;

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GMP3_form;
 using GMP3_form.Controller;
@@ -99,6 +101,25 @@ namespace ZenveNix.Tests
         public static void Click(Control root, string name)
         {
             Find<Button>(root, name).PerformClick();
+        }
+
+        // Clicks the button and closes the message box that the click shows; answers the box's text (null if none).
+        public static string ClickForMessage(Control root, string name)
+        {
+            string text = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.Close();
+                }
+            };
+            timer.Start();
+            Click(root, name);
+            timer.Dispose();
+            return text;
         }
     }
 }

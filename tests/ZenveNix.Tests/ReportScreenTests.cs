@@ -91,6 +91,10 @@ namespace ZenveNix.Tests
                 Click(window, "oldDailyDataShowButton");
                 Assert.Contains("Z No\t:\t1\n", view.Text);
                 Assert.Contains("Geçerli Satış Fiş Sayısı\t:\t1\n", view.Text);
+                Find<TextBox>(window, "fiscalMemZ").Text = "bir";
+                Assert.Equal("Z No girin.", ClickForMessage(window, "fiscalReportShowButton"));
+                Find<TextBox>(window, "fiscalMemZ2").Text = "bir";
+                Assert.Equal("Z No girin.", ClickForMessage(window, "oldDailyDataShowButton"));
                 Click(window, "dailyReportShow");
                 Assert.Contains("Z No\t:\t2\n", view.Text);
                 Assert.Contains("Nakit Ödeme Toplamı\t:\t250\n", view.Text);
