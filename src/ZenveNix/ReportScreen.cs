@@ -443,6 +443,7 @@ if(!Int32.TryParse(fiscalMemZ2.Text, out zNo))
 				}
 				catch (Exception )
 				{
+					MessageBox.Show("Tarih giriniz" );
 				}
 			}
 			
