@@ -11,7 +11,8 @@ namespace ZenveNix.UI
         
         public ZenveNixUI()
         {
-            this.Font = new Font(Font.Name, 792/ CreateGraphics().DpiX, Font.Style, Font.Unit, Font.GdiCharSet, Font.GdiVerticalFont);
+            using (Graphics graphics = CreateGraphics())
+                this.Font = new Font(Font.Name, 792/ graphics.DpiX, Font.Style, Font.Unit, Font.GdiCharSet, Font.GdiVerticalFont);
             InitializeComponent();
             Console.WriteLine("start");
             reportScreenButton.Enabled = false;
