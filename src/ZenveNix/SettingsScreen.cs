@@ -429,6 +429,7 @@
 				{
 					logoPathBox.Text = dialog.FileName;
 				}
+				dialog.Dispose();
 			}
 
 			void logoButton_Click(object sender, EventArgs e)
@@ -457,8 +458,10 @@
 					MessageBox.Show("Dosya BMP resmi değil.");
 					return;
 				}
-				controller.programMerchantLogo(1, width, height, 0, printable, (int)size);
-				logoStateLabel.Text = "Logo programlandı (" + width + " x " + height + ").";
+				if (SaleScreen.succeeded(controller.programMerchantLogo(1, width, height, 0, printable, (int)size), "Logo programlanamadı."))
+				{
+					logoStateLabel.Text = "Logo programlandı (" + width + " x " + height + ").";
+				}
 			}
 		}
 	}

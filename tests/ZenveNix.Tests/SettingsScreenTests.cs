@@ -203,6 +203,10 @@ namespace ZenveNix.Tests
             {
                 Control window = Find<SettingsScreen>(main, "settingsScreen1");
                 Type(window, "logoPathBox", path);
+                controller.setterminalno("AT0000000999");
+                Assert.Equal("Logo programlanamadı.", ClickForMessage(window, "logoButton"));
+                Assert.Equal("", Find<Label>(window, "logoStateLabel").Text);
+                controller.setterminalno(Terminal);
                 Click(window, "logoButton");
                 Assert.Equal("Logo programlandı (8 x 2).", Find<Label>(window, "logoStateLabel").Text);
             }

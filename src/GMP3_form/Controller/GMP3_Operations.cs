@@ -3750,8 +3750,7 @@ namespace GMP3_form.Controller
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(logo));
             Marshal.StructureToPtr(logo, ptr, false);
 
-            AR_External_SendCommand(this.terminalNo, P_MERCHANT_LOGO, ptr, null, 0, 10000);
-            return d_OK;
+            return AR_External_SendCommand(this.terminalNo, P_MERCHANT_LOGO, ptr, null, 0, 10000) == 0 ? d_OK : d_NOK;
         }
 
         public Int32 convertBmpToData(ref byte[] originalPic, ref byte[] printablePic, ref ushort xSize, ref ushort ySize,ref ulong totalSize)
