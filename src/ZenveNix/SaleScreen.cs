@@ -108,6 +108,7 @@
 				if (state != 4)
 				{
 					stateLabel.Text = "Cihaz hazır değil (durum " + state + ").";
+					authenticateDevice = false;
 					return;
 				}
 				sections = found;

@@ -39,12 +39,21 @@ namespace ZenveNix.Tests
         [Fact]
         public void ConnectAuthenticatesTheDeviceAndListsTheProgrammedSections()
         {
-            Fresh();
+            GMP3_Operations controller = Fresh();
             using (ZenveNixUI window = MainWindow())
             {
                 Assert.True(Find<SaleScreen>(window, "saleScreen1").authenticateDevice);
                 Assert.Equal("Bağlı: " + Terminal, Find<Label>(window, "stateLabel").Text);
                 Assert.Equal(new object[] { "1 KISIM 1", "2 KISIM 2", "3 KISIM 3" }, Find<ComboBox>(window, "sectionBox").Items.Cast<object>());
+                string[] devices = null;
+                controller.removeDevices("{ \"terminals\": [ \"" + Terminal + "\" ] }", ref devices);
+                Click(window, "connectButton");
+                while (!Find<Button>(window, "connectButton").Enabled)
+                {
+                    Application.DoEvents();
+                }
+                Assert.Equal("Cihaz hazır değil (durum 0).", Find<Label>(window, "stateLabel").Text);
+                Assert.False(Find<SaleScreen>(window, "saleScreen1").authenticateDevice);
             }
         }
 
