@@ -1207,6 +1207,7 @@ namespace GMP3_form.Controller
             AR_External_SendCommand(this.terminalNo, P_RECEIPT_ITEM, ptr, buf, 10000, 10000);
 
             if (buf.Length == 0) {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -2156,6 +2157,7 @@ namespace GMP3_form.Controller
             Console.WriteLine(buf.ToString());
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -2455,6 +2457,7 @@ namespace GMP3_form.Controller
             AR_External_SendCommand(this.terminalNo, G_VAT_TABLE, ptr, buf, 10000, 10000);
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -2492,6 +2495,7 @@ namespace GMP3_form.Controller
             AR_External_SendCommand(this.terminalNo, G_SECTION_TABLE, ptr, buf, 10000, 10000);
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -2535,6 +2539,7 @@ namespace GMP3_form.Controller
             AR_External_SendCommand(this.terminalNo, G_PLU_TABLE, ptr, buf, 10000, 10000);
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -2577,6 +2582,7 @@ namespace GMP3_form.Controller
 
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -2610,6 +2616,7 @@ namespace GMP3_form.Controller
 
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -2642,6 +2649,7 @@ namespace GMP3_form.Controller
 
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -2717,6 +2725,7 @@ namespace GMP3_form.Controller
 
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -3451,6 +3460,7 @@ namespace GMP3_form.Controller
 
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -3480,6 +3490,7 @@ namespace GMP3_form.Controller
 
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -3509,6 +3520,7 @@ namespace GMP3_form.Controller
             AR_External_SendCommand(this.terminalNo, P_PHARMACY_ITEM, ptr, buf, 10000, 10000);
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -3539,6 +3551,7 @@ namespace GMP3_form.Controller
             AR_External_SendCommand(this.terminalNo, P_INFO_LINES, ptr, buf, 10000, 10000);
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
@@ -3567,6 +3580,7 @@ namespace GMP3_form.Controller
             AR_External_SendCommand(this.terminalNo, P_BARCODE, ptr, buf, 10000, 10000);
             if (buf.Length == 0)
             {
+                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
