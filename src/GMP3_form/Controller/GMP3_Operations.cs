@@ -2867,6 +2867,7 @@ namespace GMP3_form.Controller
 
                 resdata = res;
                 dataorigin = receipt;
+                Marshal.FreeHGlobal(ptr);
                 return d_OK;
 
             }
@@ -3248,6 +3249,7 @@ namespace GMP3_form.Controller
             }
             else
             {
+                Marshal.FreeHGlobal(ptr);
                 return d_NOK;
             }
             Marshal.FreeHGlobal(ptr);
