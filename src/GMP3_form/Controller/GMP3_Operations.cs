@@ -3688,6 +3688,7 @@ namespace GMP3_form.Controller
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
             AR_External_SendCommand(this.terminalNo, P_LCD_TEXT, ptr, null, 0, 10000);
+            Marshal.FreeHGlobal(ptr);
 
             return d_OK;
         }
@@ -3705,6 +3706,7 @@ namespace GMP3_form.Controller
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
             AR_External_SendCommand(this.terminalNo, F_PRINTER_PAPER, ptr, null, 0, 10000);
+            Marshal.FreeHGlobal(ptr);
             return d_OK;
         }
 
@@ -3766,7 +3768,9 @@ namespace GMP3_form.Controller
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(logo));
             Marshal.StructureToPtr(logo, ptr, false);
 
-            return AR_External_SendCommand(this.terminalNo, P_MERCHANT_LOGO, ptr, null, 0, 10000) == 0 ? d_OK : d_NOK;
+            Int32 result = AR_External_SendCommand(this.terminalNo, P_MERCHANT_LOGO, ptr, null, 0, 10000);
+            Marshal.FreeHGlobal(ptr);
+            return result == 0 ? d_OK : d_NOK;
         }
 
         public Int32 convertBmpToData(ref byte[] originalPic, ref byte[] printablePic, ref ushort xSize, ref ushort ySize,ref ulong totalSize)
