@@ -3784,13 +3784,16 @@ namespace GMP3_form.Controller
             Marshal.Copy(outBuffer, 0, printed, originalPic.Length);
 
             ushort ret =AR_External_bmpToData(original, printed,ref xSize,ref ySize,ref totalSize);
+            Marshal.FreeHGlobal(original);
 
             if (totalSize > 1800)
             {
+                Marshal.FreeHGlobal(printed);
                 MessageBox.Show("Resim boyutu çok büyük.");
                 return d_NOK;
             }
             Marshal.Copy(printed, printablePic, 0, (int)totalSize);
+            Marshal.FreeHGlobal(printed);
 
             var hex = new StringBuilder(originalPic.Length * 2);
             foreach (var b in printablePic)
