@@ -937,9 +937,8 @@ namespace GMP3_form.Controller
                         if (!deviceList.Exists(x => x.CompareTo(line) == 0))
                         {
                             deviceList.Add(line);
+                            devicesString = devicesString + ", \"" + line + "\"";
                         }
-
-                        devicesString = devicesString + ", \"" + line + "\"";
                     }
                 }
             }
