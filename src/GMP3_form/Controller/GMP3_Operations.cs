@@ -1596,7 +1596,7 @@ namespace GMP3_form.Controller
                             {
                                 AR_EX_SETTINGS_DATETIME data = new AR_EX_SETTINGS_DATETIME();
                                 data.date = parseString<Int32>(obj[0].Child("date"));
-                                data.time = parseString<Int32>(obj[0].Child("vatid"));
+                                data.time = parseString<Int32>(obj[0].Child("time"));
                                 res = data;
                             }
                             break;
