@@ -1205,12 +1205,11 @@ namespace GMP3_form.Controller
             StringBuilder buf = new StringBuilder(10000);
             AR_External_SendCommand(this.terminalNo, P_RECEIPT_ITEM, ptr, buf, 10000, 10000);
 
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0) {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object res = null;
             if (ParseJsonString(buf.ToString(), P_RECEIPT_ITEM, 0, ref res) == d_NOK)
             {
@@ -2154,13 +2153,12 @@ namespace GMP3_form.Controller
             StringBuilder buf = new StringBuilder(10000);
             AR_External_SendCommand(this.terminalNo, P_RECEIPT_ITEMS, ptr, buf, 10000, 10000);
             Console.WriteLine(buf.ToString());
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 result = ParseJsonString(buf.ToString(), P_RECEIPT_ITEMS, 0,ref receipt);            
 
@@ -2454,13 +2452,12 @@ namespace GMP3_form.Controller
 
             StringBuilder buf = new StringBuilder(10000);
             AR_External_SendCommand(this.terminalNo, G_VAT_TABLE, ptr, buf, 10000, 10000);
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 x= ParseJsonString(buf.ToString(), G_VAT_TABLE, 0,ref receipt );            
 
@@ -2492,13 +2489,12 @@ namespace GMP3_form.Controller
 
             StringBuilder buf = new StringBuilder(10000);
             AR_External_SendCommand(this.terminalNo, G_SECTION_TABLE, ptr, buf, 10000, 10000);
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 x= ParseJsonString(buf.ToString(), G_SECTION_TABLE, 0,ref receipt );            
 
@@ -2536,13 +2532,12 @@ namespace GMP3_form.Controller
 
             StringBuilder buf = new StringBuilder(10000);
             AR_External_SendCommand(this.terminalNo, G_PLU_TABLE, ptr, buf, 10000, 10000);
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 x= ParseJsonString(buf.ToString(), G_PLU_TABLE, 0,ref receipt );            
 
@@ -2579,13 +2574,12 @@ namespace GMP3_form.Controller
             StringBuilder buf = new StringBuilder(10000);
             AR_External_SendCommand(this.terminalNo, G_HEADER_TABLE, ptr, buf, 10000, 10000);
 
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 x= ParseJsonString(buf.ToString(), G_HEADER_TABLE, 0,ref receipt );            
 
@@ -2613,13 +2607,12 @@ namespace GMP3_form.Controller
             StringBuilder buf = new StringBuilder(10000);
             AR_External_SendCommand(this.terminalNo, G_ADJUSTMENT, ptr, buf, 10000, 10000);
 
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 x= ParseJsonString(buf.ToString(), G_ADJUSTMENT, 0,ref receipt );
 
@@ -2646,13 +2639,12 @@ namespace GMP3_form.Controller
             StringBuilder buf = new StringBuilder(10000);
             AR_External_SendCommand(this.terminalNo, G_CURRENCY, ptr, buf, 10000, 10000);
 
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 x= ParseJsonString(buf.ToString(), G_CURRENCY, 0,ref receipt );            
 
@@ -2722,13 +2714,12 @@ namespace GMP3_form.Controller
             StringBuilder buf = new StringBuilder(10000);
             AR_External_SendCommand(this.terminalNo, G_SETTINGS_CASHIER, ptr, buf, 10000, 10000);
 
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 x= ParseJsonString(buf.ToString(), G_SETTINGS_CASHIER, 0,ref receipt );            
 
@@ -3459,13 +3450,12 @@ namespace GMP3_form.Controller
             Marshal.StructureToPtr(data, ptr, false);
             AR_External_SendCommand(this.terminalNo, L_ADMIN, ptr, buf, 10000, 10000);
 
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 x = ParseJsonString(buf.ToString(), L_ADMIN, 0, ref receipt);
             if (x == d_NOK)
@@ -3489,14 +3479,13 @@ namespace GMP3_form.Controller
             Marshal.StructureToPtr(data, ptr, false);
             AR_External_SendCommand(this.terminalNo, L_SERVICE, ptr, buf, 10000, 10000);
 
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
 
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 x = ParseJsonString(buf.ToString(), L_SERVICE, 0, ref receipt);
             if (x == d_NOK)
@@ -3519,13 +3508,12 @@ namespace GMP3_form.Controller
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
             AR_External_SendCommand(this.terminalNo, P_PHARMACY_ITEM, ptr, buf, 10000, 10000);
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 x = ParseJsonString(buf.ToString(), P_PHARMACY_ITEM, 0, ref receipt);
             if (x == d_NOK)
@@ -3550,13 +3538,12 @@ namespace GMP3_form.Controller
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
             AR_External_SendCommand(this.terminalNo, P_INFO_LINES, ptr, buf, 10000, 10000);
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 x = ParseJsonString(buf.ToString(), P_INFO_LINES, 0, ref receipt);
             if (x == d_NOK)
@@ -3579,13 +3566,12 @@ namespace GMP3_form.Controller
             IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(data));
             Marshal.StructureToPtr(data, ptr, false);
             AR_External_SendCommand(this.terminalNo, P_BARCODE, ptr, buf, 10000, 10000);
+            Marshal.FreeHGlobal(ptr);
             if (buf.Length == 0)
             {
-                Marshal.FreeHGlobal(ptr);
                 errorcode = "İşlem zaman aşımına uğradı.\n";
                 return d_NOK;
             }
-            Marshal.FreeHGlobal(ptr);
             object receipt = null;
             Int32 x = ParseJsonString(buf.ToString(), P_BARCODE, 0, ref receipt);
             if (x == d_NOK)
